@@ -35,7 +35,9 @@ namespace LCD7Editor
             error = -1,//错误
             off =  0,//关（白）
             on = 1, //开（黄）
-            lost = 2 //离线（红）
+            lost = 2, //离线（红）
+            flicker = 3, //闪烁
+            none = 4 //无
         }
         public struct BLOCK_LAMP_STRUCT 
         {//灯结构体

@@ -1,4 +1,4 @@
-using DaliParameter;
+using static LCD7Editor.DaliParameter;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -697,10 +697,7 @@ namespace LCD7Editor
                             this.property.Add("Function_Test_Completed", daliParSpecial.Function_Test_Completed);
                             this.property.Add("Function_Test_On_Hold", daliParSpecial.Function_Test_On_Hold);
                             this.property.Add("Function_Test_Failed", daliParSpecial.Function_Test_Failed);
-                            // The value stored under this key is read from
-                            // Test_Window_For_Durating_Test_Exceeded, the same field used for the
-                            // key at 660.
-                            this.property.Add("Test_Window_For_Function_Test_Exceeded", daliParSpecial.Test_Window_For_Durating_Test_Exceeded);
+                            this.property.Add("Test_Window_For_Function_Test_Exceeded", daliParSpecial.Test_Window_For_Function_Test_Exceeded);
                             this.property.Add("Durating_Test_Completed", daliParSpecial.Durating_Test_Completed);
                             this.property.Add("Durating_Test_On_Hold", daliParSpecial.Durating_Test_On_Hold);
                             this.property.Add("Durating_Test_Failed", daliParSpecial.Durating_Test_Failed);
@@ -820,7 +817,7 @@ namespace LCD7Editor
             this.fileMes.model = "LCD_7";
             this.fileMes.sid = string.Empty;
             this.fileMes.token = 0;
-            this.fileMes.projectMes = new PROJECT_MES(lcdData.mygarbeDexProject.daliPROJECT);
+            this.fileMes.projectMes = new PROJECT_MES(lcdData.mykeeyBusProject.daliPROJECT);
 
             // The area being edited is saved first, so that recent edits are in treeArea before it
             // is read.
@@ -846,8 +843,8 @@ namespace LCD7Editor
                     {
                         device = new DEVICE(lcdData.treeArea[areaKeyArray[i]].DeviceAndScene.deviceList[j],
                            lcdData.treeArea[areaKeyArray[i]].index,
-                           lcdData.mygarbeDexProject.daliECG[lcdData.treeArea[areaKeyArray[i]].DeviceAndScene.deviceList[j].targetIndex],
-                           lcdData.mygarbeDexProject.ECG_Special[lcdData.treeArea[areaKeyArray[i]].DeviceAndScene.deviceList[j].targetIndex]);
+                           lcdData.mykeeyBusProject.daliECG[lcdData.treeArea[areaKeyArray[i]].DeviceAndScene.deviceList[j].targetIndex],
+                           lcdData.mykeeyBusProject.ECG_Special[lcdData.treeArea[areaKeyArray[i]].DeviceAndScene.deviceList[j].targetIndex]);
                     }
                     else
                     {

@@ -49,7 +49,7 @@ namespace LCD7Editor
                 //先高解析度縮放，再轉換為縮圖，可以避免失真
                 Bitmap LocSizeImg = new Bitmap(panelLoc.Width, panelLoc.Height);
                 Graphics LocSizeGr = Graphics.FromImage(LocSizeImg);
-                LocSizeGr.DrawImage(lcdData.currentWMF.mf, new Rectangle(new Point(0, 0), panelLoc.Size), new Rectangle(lcdData.currentWMF.imageFileStart, lcdData.currentWMF.imageFiledeletetransSize), GraphicsUnit.Pixel);
+                lcdData.currentWMF.DrawPart(LocSizeGr, new Rectangle(new Point(0, 0), panelLoc.Size), new Rectangle(lcdData.currentWMF.imageFileStart, lcdData.currentWMF.imageFiledeletetransSize));
                 LocSizeGr.Save(); LocSizeGr.Dispose();
                 panelLoc.BackgroundImage = LocSizeImg;
 
@@ -62,8 +62,8 @@ namespace LCD7Editor
                     gr = Graphics.FromImage(img);
                     // The source starts one view size before imageStart, in file pixels, so the
                     // current view sits in the middle of the 3x bitmap.
-                    gr.DrawImage(lcdData.currentWMF.mf, new Rectangle(new Point(0, 0), img.Size), new Rectangle(new Point(lcdData.currentWMF.imageFileStart.X + (int)(lcdData.currentWMF.imageStart.X * lcdData.currentWMF.imageScale - lcdData.currentWMF.panelImageSize.Width * lcdData.currentWMF.imageScale),
-                                                                                        lcdData.currentWMF.imageFileStart.Y + (int)(lcdData.currentWMF.imageStart.Y * lcdData.currentWMF.imageScale - lcdData.currentWMF.panelImageSize.Height * lcdData.currentWMF.imageScale)), new Size((int)(img.Width * lcdData.currentWMF.imageScale), (int)(img.Height * lcdData.currentWMF.imageScale))), GraphicsUnit.Pixel);
+                    lcdData.currentWMF.DrawPart(gr, new Rectangle(new Point(0, 0), img.Size), new Rectangle(new Point(lcdData.currentWMF.imageFileStart.X + (int)(lcdData.currentWMF.imageStart.X * lcdData.currentWMF.imageScale - lcdData.currentWMF.panelImageSize.Width * lcdData.currentWMF.imageScale),
+                                                                                        lcdData.currentWMF.imageFileStart.Y + (int)(lcdData.currentWMF.imageStart.Y * lcdData.currentWMF.imageScale - lcdData.currentWMF.panelImageSize.Height * lcdData.currentWMF.imageScale)), new Size((int)(img.Width * lcdData.currentWMF.imageScale), (int)(img.Height * lcdData.currentWMF.imageScale))));
 
                     // Offsetting by -panelImageSize puts the middle third, which is the current
                     // view, at the visible origin. The Max(0, …) term adds the centring margin
@@ -76,7 +76,7 @@ namespace LCD7Editor
                 {
                     img = new Bitmap((int)(lcdData.currentWMF.imageFiledeletetransSize.Width / lcdData.currentWMF.imageScale), (int)(lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale));
                     gr = Graphics.FromImage(img);
-                    gr.DrawImage(lcdData.currentWMF.mf, new Rectangle(new Point(0, 0), img.Size), new Rectangle(lcdData.currentWMF.imageFileStart, lcdData.currentWMF.imageFiledeletetransSize), GraphicsUnit.Pixel);
+                    lcdData.currentWMF.DrawPart(gr, new Rectangle(new Point(0, 0), img.Size), new Rectangle(lcdData.currentWMF.imageFileStart, lcdData.currentWMF.imageFiledeletetransSize));
 
                     // When the whole drawing is rendered, -imageStart aligns the current view with
                     // the panel origin.
@@ -236,11 +236,11 @@ namespace LCD7Editor
                     {
                         lcdData.currentWMF.imageStart = new Point(lcdData.currentWMF.imageStart.X - (e.Location.X - mouseDownLocation.X), lcdData.currentWMF.imageStart.Y - (e.Location.Y - mouseDownLocation.Y));
                     }
-                    else if ((decimal)lcdData.currentWMF.imageFiledeletetransSize.Width * lcdData.currentWMF.imageScale > lcdData.currentWMF.panelImageSize.Width && (decimal)lcdData.currentWMF.imageFiledeletetransSize.Height * lcdData.currentWMF.imageScale <= lcdData.currentWMF.panelImageSize.Height)
+                    else if ((decimal)lcdData.currentWMF.imageFiledeletetransSize.Width / lcdData.currentWMF.imageScale > lcdData.currentWMF.panelImageSize.Width && (decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale <= lcdData.currentWMF.panelImageSize.Height)
                     {
                         lcdData.currentWMF.imageStart = new Point(lcdData.currentWMF.imageStart.X - (e.Location.X - mouseDownLocation.X), lcdData.currentWMF.imageStart.Y);
                     }
-                    else if ((decimal)lcdData.currentWMF.imageFiledeletetransSize.Width * lcdData.currentWMF.imageScale <= lcdData.currentWMF.panelImageSize.Width && (decimal)lcdData.currentWMF.imageFiledeletetransSize.Height * lcdData.currentWMF.imageScale > lcdData.currentWMF.panelImageSize.Height)
+                    else if ((decimal)lcdData.currentWMF.imageFiledeletetransSize.Width / lcdData.currentWMF.imageScale <= lcdData.currentWMF.panelImageSize.Width && (decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale > lcdData.currentWMF.panelImageSize.Height)
                     {
                         lcdData.currentWMF.imageStart = new Point(lcdData.currentWMF.imageStart.X, lcdData.currentWMF.imageStart.Y - (e.Location.Y - mouseDownLocation.Y));
                     }
@@ -262,10 +262,10 @@ namespace LCD7Editor
                     gr.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
                     gr.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                     gr.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
-                    gr.DrawImage(lcdData.currentWMF.mf, new Rectangle(0, 0, bmp.Width, bmp.Height), new Rectangle((int)(lcdData.currentWMF.imageFileStart.X + lcdData.currentWMF.imageStart.X * lcdData.currentWMF.imageScale),
+                    lcdData.currentWMF.DrawPart(gr, new Rectangle(0, 0, bmp.Width, bmp.Height), new Rectangle((int)(lcdData.currentWMF.imageFileStart.X + lcdData.currentWMF.imageStart.X * lcdData.currentWMF.imageScale),
                                                         (int)(lcdData.currentWMF.imageFileStart.Y + lcdData.currentWMF.imageStart.Y * lcdData.currentWMF.imageScale),
                                                         (int)(lcdData.currentWMF.panelImageSize.Width * lcdData.currentWMF.imageScale),
-                                                        (int)(lcdData.currentWMF.panelImageSize.Height * lcdData.currentWMF.imageScale)), GraphicsUnit.Pixel);
+                                                        (int)(lcdData.currentWMF.panelImageSize.Height * lcdData.currentWMF.imageScale)));
                     gr.Save();
                     gr.Dispose();
                     // A separate copy is kept in btCAD because bmp becomes the panel's background

@@ -7,13 +7,10 @@ using System.Drawing.Drawing2D;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Security.Cryptography;
-using exfunc;
 using LCD7Editor.Properties;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Management;
-using LCDEditor;
 using static LCD7Editor.GlobalSetting;
-using static LCD7Editor.IOparameter;
 
 namespace LCD7Editor
 {
@@ -166,6 +163,12 @@ namespace LCD7Editor
             panel_Editer.Visible = false;
             if (e.Button == MouseButtons.Right)
             {
+                // The plan point under the mouse, in drawing units as panel_CADLay_DragDrop maps it,
+                // is where the context menu marks a button panel.
+                Point pi = new Point(e.X - (panel_CADLay.Width - lcdData.currentWMF.btCAD.Width) / 2, e.Y - (panel_CADLay.Height - lcdData.currentWMF.btCAD.Height) / 2);
+                buttonSetLocCAD = new Point((int)Math.Round((decimal)(pi.X + lcdData.currentWMF.imageStart.X) * (lcdData.currentWMF.imageScale * (decimal)lcdData.currentDXFdevice.Devices.BlockSize.location.X) / lcdData.currentWMF.imageFiledeletetransSize.Width),
+                    (int)Math.Round(((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - pi.Y - lcdData.currentWMF.imageStart.Y) * (lcdData.currentWMF.imageScale * (decimal)lcdData.currentDXFdevice.Devices.BlockSize.location.Y) / lcdData.currentWMF.imageFiledeletetransSize.Height));
+                contextMenuStrip_Function.Show(panel_CADLay, e.Location);
             }
             else if (e.Button == MouseButtons.Left)
             {

@@ -182,7 +182,7 @@ namespace LCD7Editor
                     Point tp = new Point((int)Math.Round((decimal)(lcdData.currentDXFdevice.selectCurtain.location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X),
        (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.selectCurtain.location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y));
                     Size ts = new Size((int)Math.Round((decimal)(lcdData.currentDXFdevice.selectCurtain.size.Width) * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD)),
-                        (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.selectCurtain.size.Height) * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD)));
+                        (int)Math.Round((decimal)(lcdData.currentDXFdevice.selectCurtain.size.Height) * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD)));
                     // The selection box is 10 px wider than the item on each side.
                     rect = new Rectangle(tp.X - 10, tp.Y - 10, ts.Width + 20, ts.Height + 20);
                     break;

@@ -2,7 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using AreaDeviceDXF;
+using static LCD7Editor.AreaDeviceDXF;
+using ButtonState = LCD7Editor.AreaDeviceDXF.ButtonState;
 using System.Drawing;
 using System.Drawing.Imaging;
 

@@ -155,7 +155,7 @@ namespace LCD7Editor
             byte flag = 0;
             for (int i = 0; i < listView_groupPanel.SelectedItems.Count; i++)
             {
-                for (int j = 0; i < lcdData.currentDXFdevice.Devices.BlockButtonGroup.Count; j++)
+                for (int j = 0; j < lcdData.currentDXFdevice.Devices.BlockButtonGroup.Count; j++)
                 {
                     if (lcdData.currentDXFdevice.Devices.BlockButtonGroup[j].index == int.Parse(listView_groupPanel.SelectedItems[i].Name.Replace("group", string.Empty)))
                     {
@@ -527,7 +527,7 @@ namespace LCD7Editor
                     SetAreaButtonSelectColor(lcdData.currentKey);
                     this.Text = softwarename + " V" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version + " - " + Path.GetFileName(projectFilePath);
 
-                    lb_KEEYBUS_name.Text = string.IsNullOrWhiteSpace(lcdData.keey_bus_filename) ? "-" : lcdData.keey_bus_filename;
+                    lb_KEEYBUS_name.Text = string.IsNullOrWhiteSpace(lcdData.talnolix_bus_filename) ? "-" : lcdData.talnolix_bus_filename;
 
                     if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese)
                         Form_MessageBox.Show("打开成功。");
@@ -674,10 +674,13 @@ namespace LCD7Editor
                         lcdData.treeThread[btn.Name].Start(peg);
                     }
                 }
-                // The area entry is replaced with the dialog's properties in every case where the
-                // dialog returned OK.
+                // Otherwise the area entry is replaced with the dialog's properties; after a new
+                // drawing addArea stores the rebuilt entry itself.
+                else
+                {
                 lcdData.treeArea.Remove(btn.Name);
                 lcdData.treeArea.Add(btn.Name, a.areaPro);
+                }
             }
         }
     }

@@ -203,10 +203,12 @@ namespace LCD7Editor
                         {
                             var tempItem = lcdData.currentDeviceAndScene.sceneList[loop];
                             if (
-                                tempItem.sceneType != fUpdate.itemScene[tempItem.index].sceneType
+                                tempItem.sceneType != fUpdate.itemScene[tempItem.index].sceneType ||
+                                tempItem.sceneTypeValue != fUpdate.itemScene[tempItem.index].sceneTypeValue
                                 )
                             {
                                 tempItem.sceneType = fUpdate.itemScene[tempItem.index].sceneType;
+                                tempItem.sceneTypeValue = fUpdate.itemScene[tempItem.index].sceneTypeValue;
                                 lcdData.currentDeviceAndScene.sceneList[loop] = tempItem;
                                 change = true;
                             }
@@ -416,8 +418,8 @@ namespace LCD7Editor
 
         private void TSMenuItem_InputKeeyBusProject_Click(object sender, EventArgs e)
         {
-            lcdData.OpenKeeyBusProject();
-            lb_KEEYBUS_name.Text = string.IsNullOrWhiteSpace(lcdData.keey_bus_filename) == true ? "-" : lcdData.keey_bus_filename;
+            lcdData.OpenTalnolixBusProject();
+            lb_KEEYBUS_name.Text = string.IsNullOrWhiteSpace(lcdData.talnolix_bus_filename) == true ? "-" : lcdData.talnolix_bus_filename;
         }
 
         /// <summary>
@@ -524,7 +526,7 @@ namespace LCD7Editor
 
                             SetAreaButtonSelectColor(lcdData.currentKey);
                             this.Text = softwarename + " V" + Assembly.GetExecutingAssembly().GetName().Version.ToString() + " - " + System.IO.Path.GetFileName(projectFilePath);
-                            lb_KEEYBUS_name.Text = string.IsNullOrWhiteSpace(lcdData.keey_bus_filename) == true ? "-" : lcdData.keey_bus_filename;
+                            lb_KEEYBUS_name.Text = string.IsNullOrWhiteSpace(lcdData.talnolix_bus_filename) == true ? "-" : lcdData.talnolix_bus_filename;
 
                             if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese)
                                 Form_MessageBox.Show("加载成功。");

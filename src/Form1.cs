@@ -117,6 +117,16 @@ namespace LCD7Editor
         #endregion
 
         #region 变量
+        public static string softwarename = "LCD7Editor";
+        /// <summary>
+        /// Lamp attributes shown on the plan, one bit each: 0x01 type, 0x02 address, 0x04 level,
+        /// 0x08 colour temperature, 0x10 failure, 0x20 name.
+        /// </summary>
+        byte SELECTLAMPATTRIBUTES = 0x03;
+        /// <summary>
+        /// Which side started a selection: the plan (CAD2Gridview) or not (Begin).
+        /// </summary>
+        enum refressDirection { Begin, CAD2Gridview }
         string projectFilePath = System.String.Empty;
         /// <summary>
         /// The title is built once here and again in Form1_Load. The Load step comes after
@@ -149,7 +159,7 @@ namespace LCD7Editor
 
         public Form1()
         {
-
+            lcdData = new LCDData();
             InitializeComponent();
             // Double buffering reduces flicker while the plan and lamp states are repainted.
             this.DoubleBuffered = true;
@@ -161,7 +171,7 @@ namespace LCD7Editor
             form1text = softwarename + " V" + Assembly.GetExecutingAssembly().GetName().Version.ToString();
             this.Text = form1text;
 
-            lb_KEEYBUS_name.Text = String.IsNullOrWhiteSpace(lcdData.keey_bus_filename) ? "-" : lcdData.keey_bus_filename;
+            lb_KEEYBUS_name.Text = String.IsNullOrWhiteSpace(lcdData.talnolix_bus_filename) ? "-" : lcdData.talnolix_bus_filename;
             //------------------------------------初始化-------------------------------
             //隐藏滚动条
             SendMessage(listView_buttonPanel.Handle, LVM_SETICONSPACING, 0x0000, 0x0032 << 16 | 0x0032);
@@ -485,7 +495,7 @@ namespace LCD7Editor
             // and grids below read from this fresh object, so they show an empty project.
             lcdData = new LCDData();
 
-            lb_KEEYBUS_name.Text = string.IsNullOrWhiteSpace(lcdData.keey_bus_filename) ? "-" : lcdData.keey_bus_filename;
+            lb_KEEYBUS_name.Text = string.IsNullOrWhiteSpace(lcdData.talnolix_bus_filename) ? "-" : lcdData.talnolix_bus_filename;
 
             buildDGVdevices();
             buildDGVscenes();

@@ -457,7 +457,7 @@ namespace LCD7Editor
 
                 //发送的广播信息
                 Socket utpSend = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);//实例化socket
-                IPEndPoint ipBroadcast = new IPEndPoint(IPAddress.Broadcast, 10087);    //广播地址(LCD端口)
+                IPEndPoint ipBroadcast = new IPEndPoint(IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["LCD7SearchAddress"]), 10087);    //广播地址(LCD端口)
 
                 utpSend.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                 //封装数据
@@ -1998,7 +1998,7 @@ namespace LCD7Editor
 
                     if (str.Length > "Vx.x.x".Length)//Vxx.xx.xx
                     {
-                        string tstr = str.Substring(0, 1).Trim();
+                        string tstr = str.Substring(1).Trim();
                         string[] tarr = tstr.Split('.');
                         if (str.Substring(0, 1) == "V" && tarr.Length == 3)
                         {

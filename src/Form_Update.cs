@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using DevicesAndScenes;
+using static LCD7Editor.DevicesAndScenes;
 
 namespace LCD7Editor {
     public partial class Form_Update : Form {
@@ -295,6 +295,7 @@ namespace LCD7Editor {
                     if (((CheckBox)fLPanel_Items.Controls[i]).Checked) {
                         SCENE item = (SCENE)((CheckBox)fLPanel_Items.Controls[i]).Tag;
                         item.sceneType = form.scene.sceneType;
+                        item.sceneTypeValue = form.scene.sceneTypeValue;
                         ((CheckBox)fLPanel_Items.Controls[i]).Tag = item;
                         _changeSceneType = true;
                     }

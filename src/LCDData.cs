@@ -15,9 +15,6 @@ using System.Runtime.Serialization;
 using System.Threading;
 using System.Net.WebSockets;
 using System.Security.Policy;
-using LCD7Editor.DaliPar;
-using LCD7Editor.DaliParJson;
-using LCD7Editor.GlobalVar;
 using System.Xml.Linq;
 
 namespace LCD7Editor
@@ -85,7 +82,7 @@ namespace LCD7Editor
         [DataMember]
         public string currentKey=string.Empty;
         [DataMember]
-        public LCD7Editor.DaliPar.DaliParameter mykeeyBusProject= new LCD7Editor.DaliPar.DaliParameter();
+        public DaliParameter mykeeyBusProject= new DaliParameter();
         [DataMember]
         public Dictionary<int, Class_Gateway.Gateway_Struct> gateway= new Dictionary<int, Class_Gateway.Gateway_Struct>();
 
@@ -115,7 +112,7 @@ namespace LCD7Editor
         private void initLCDData()
         {
             talnolix_bus_filename = string.Empty;
-            mykeeyBusProject = new LCD7Editor.DaliPar.DaliParameter();
+            mykeeyBusProject = new DaliParameter();
             gateway = new Dictionary<int, Class_Gateway.Gateway_Struct>();
             Version = _currentVersion;
             currentKey = string.Empty;
@@ -138,7 +135,7 @@ namespace LCD7Editor
             if (string.IsNullOrWhiteSpace(talnolix_bus_filename))
             {
                 talnolix_bus_filename = string.Empty;
-                mykeeyBusProject = new LCD7Editor.DaliPar.DaliParameter();
+                mykeeyBusProject = new DaliParameter();
             }
 
             #endregion

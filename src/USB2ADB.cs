@@ -542,8 +542,10 @@ namespace LCD7Editor
                 socketSend.Send(BitConverter.GetBytes(buffer.Length));    //传文件的长度过去 
 
                 sw.Restart();
-                // For example, a 2048-byte file expects "read file length ok:2048".
-                while (received != "read file length ok:" + t.Length && sw.ElapsedMilliseconds < 500)
+                // For example, a 2048-byte file expects "read file length ok:2048". The text is
+                // built once: a loop that allocates keeps Mono's collector interrupting the reader.
+                string lengthOk = "read file length ok:" + t.Length;
+                while (received != lengthOk && sw.ElapsedMilliseconds < 500)
                 {
                 }
                 sw.Stop();
