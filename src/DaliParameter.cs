@@ -4,6 +4,7 @@ using System.Runtime.Serialization;
 
 namespace LCD7Editor
 {
+    [Serializable]
     public class DaliParameter
     {
         /// <summary>
@@ -136,6 +137,7 @@ namespace LCD7Editor
         /// There are 16 group names and 16 scene names. The number in each field name matches the
         /// GROUP_VALUE_n and Scene_VALUE_n fields of daliECG_t.
         /// </summary>
+        [Serializable]
         public struct daliNAME_t
         {
             public string GROUP_NAME_0, GROUP_NAME_1, GROUP_NAME_2, GROUP_NAME_3,
@@ -187,6 +189,7 @@ namespace LCD7Editor
             }
         }
         
+        [Serializable]
         public struct daliPROJECT_t
         {
             public string PROJECT_NAME, START_TIME, ADDRESS, END_TIME,
@@ -224,6 +227,7 @@ namespace LCD7Editor
         /// These are per-device settings. Groups are kept as 16 flags and scenes as 16 levels,
         /// numbered the same way as the names in daliNAME_t.
         /// </summary>
+        [Serializable]
         public struct daliECG_t
         {
             public byte SHORT_ADDRESS;
@@ -303,6 +307,7 @@ namespace LCD7Editor
 			
         }// daliECG_t
 
+        [Serializable]
         public struct daliECG_special
         {
             /// <summary>
@@ -548,6 +553,7 @@ namespace LCD7Editor
         /// These are button entries. TARGET2 and the COM and DT fields start at -1, while TARGET1
         /// and the DAP fields start at 0.
         /// </summary>
+        [Serializable]
         public struct daliMC_t
         {
             public Boolean ADDRESS_ASSIGNED;
@@ -597,6 +603,7 @@ namespace LCD7Editor
         /// These are sensor entries. The indexed fields come in sets of 16 for targets and
         /// commands, and sets of 8 for modes and light settings.
         /// </summary>
+        [Serializable]
         public struct daliSensor_t
         {
             public Boolean ADDRESS_ASSIGNED;
@@ -814,6 +821,7 @@ namespace LCD7Editor
         /// Each entry holds two actions, DA1 and DA2. Each action has two addresses, a command and
         /// a value.
         /// </summary>
+        [Serializable]
         public struct daliPs_t
         {
             public int Id;

@@ -138,11 +138,11 @@ namespace LCD7Editor
             if (lcdData.currentWMF.mf == null) return;
             if (panel2.Controls.ContainsKey("movePanel"))
             {
-                // The panels are swapped only after real movement, so a click without a move
-                // leaves the normal view shown.
+                // The drag image is shown over the plan only after real movement, so a click
+                // without a move leaves the normal view shown. The plan stays visible under it,
+                // so it keeps the mouse capture until mouse-up.
                 if (e.Location != mouseDownLocation)
                 {
-                    panel_CADLay.Visible = false;
                     panel2.Controls["movePanel"].Visible = true;
                 }
                 Point panel_CADLay_DefaultBCADLocation;//為了讓CAD平移置中

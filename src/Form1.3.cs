@@ -236,6 +236,7 @@ namespace LCD7Editor
                     }
                     RefressLamp();
                     refressDatagridviewDeviceCurrentRow();
+                    selectedRefressDirection = refressDirection.Begin;
                 }
             }
         }
@@ -514,21 +515,20 @@ namespace LCD7Editor
             }
 
             millisecond = DateTime.Now.Millisecond;
+            // Group buttons take the rows after the loose buttons, one row each.
+            int row = lcdData.currentDXFdevice.Devices.BlockButton.Count;
             for (int i = 0; i < lcdData.currentDXFdevice.Devices.BlockButtonGroup.Count; i++)
             {
-                for (int j = 0; j < lcdData.currentDXFdevice.Devices.BlockButtonGroup[i].button.Count; j++)
+                for (int j = 0; j < lcdData.currentDXFdevice.Devices.BlockButtonGroup[i].button.Count; j++, row++)
                 {
                     string str = lcdData.currentDXFdevice.Devices.BlockButtonGroup[i].button[j].add.Trim();
                     str = string.IsNullOrWhiteSpace(str) ? string.Empty : str.Substring(1).Trim();
                     if (string.IsNullOrWhiteSpace(str))
                         continue;
-                    // Group buttons are written at row i, the group index, not after the loose
-                    // buttons, so each button in a group overwrites the same row and later rows
-                    // stay zero.
-                    buttonstates[i, 0] = int.Parse(str);
+                    buttonstates[row, 0] = int.Parse(str);
                     Random RandomNumGenerator = new Random(millisecond);
                     millisecond = RandomNumGenerator.Next(0, 100) + 1;
-                    buttonstates[i, 1] = (millisecond % 3) - 1;
+                    buttonstates[row, 1] = (millisecond % 3) - 1;
                 }
             }
 

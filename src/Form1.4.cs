@@ -433,7 +433,7 @@ namespace LCD7Editor
             }
             // A button that was not reported loses only its reported marking: SYSCAD goes back to
             // CAD. CAD, SYS and NONE are left as they are.
-            for (int i = 0; i < lcdData.currentDXFdevice.Devices.BlockButton.Count; i++)
+            for (int i = 0; i < flag.Length; i++)
             {
                 if (!flag[i])
                 {

@@ -524,6 +524,7 @@ namespace LCD7Editor
                     panel_CADLay.BackgroundImage = lcdData.currentWMF.btCAD == null ? null : new Bitmap(lcdData.currentWMF.btCAD);
                     buildDGVdevices();
                     buildDGVscenes();
+                    LoadButtonAndButtonGroup();
                     SetAreaButtonSelectColor(lcdData.currentKey);
                     this.Text = softwarename + " V" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version + " - " + Path.GetFileName(projectFilePath);
 
@@ -617,6 +618,7 @@ namespace LCD7Editor
                 panel_CADLay.BackgroundImage = lcdData.treeArea[lcdData.currentKey].WMFmes.btCAD == null ? null : new Bitmap(lcdData.treeArea[lcdData.currentKey].WMFmes.btCAD);
                 buildDGVdevices();
                 buildDGVscenes();
+                LoadButtonAndButtonGroup();
             }
         }
 
@@ -650,6 +652,9 @@ namespace LCD7Editor
                     if (lcdData.currentKey == btn.Name)
                         panel_CADLay.BackgroundImage = null;
                     lcdData.deleteArea(btn.Name);
+                    buildDGVdevices();
+                    buildDGVscenes();
+                    LoadButtonAndButtonGroup();
                     object[] peg = { a.areaPro.WMFName, a.areaPro.Path_DXF, btn.Name, true, this.panel_CADLay.Width, this.panel_CADLay.Height, a.areaPro.AreaText, a.itemIndex, a.areaPro.AreaTextSIM, a.areaPro.AreaTextTRA, a.WMFdata };
                     // Without a background to load, the area is rebuilt and shown right away.
                     // Otherwise it is built on a thread keyed by area name, which replaces any
@@ -663,6 +668,7 @@ namespace LCD7Editor
                             panel_CADLay.BackgroundImage = lcdData.treeArea[lcdData.currentKey].WMFmes.btCAD == null ? null : new Bitmap(lcdData.treeArea[lcdData.currentKey].WMFmes.btCAD);
                             buildDGVdevices();
                             buildDGVscenes();
+                            LoadButtonAndButtonGroup();
                         }
                     }
                     else

@@ -46,6 +46,7 @@ namespace LCD7Editor
                 refressAreaIndex();
                 buildDGVdevices();
                 buildDGVscenes();
+                LoadButtonAndButtonGroup();
             }
         }
         private void btn_CreatArea_Click(object sender, EventArgs e)
@@ -124,6 +125,7 @@ namespace LCD7Editor
                         panel_CADLay.BackgroundImage = lcdData.treeArea[lcdData.currentKey].WMFmes.btCAD==null? null:new Bitmap(lcdData.treeArea[lcdData.currentKey].WMFmes.btCAD);
                         buildDGVdevices();
                         buildDGVscenes();
+                        LoadButtonAndButtonGroup();
                     }
                 }
                 else

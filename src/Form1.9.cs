@@ -523,6 +523,7 @@ namespace LCD7Editor
                             panel_CADLay.BackgroundImage = (lcdData.currentWMF.btCAD == null) ? null : new Bitmap(lcdData.currentWMF.btCAD);
                             buildDGVdevices();
                             buildDGVscenes();
+                            LoadButtonAndButtonGroup();
 
                             SetAreaButtonSelectColor(lcdData.currentKey);
                             this.Text = softwarename + " V" + Assembly.GetExecutingAssembly().GetName().Version.ToString() + " - " + System.IO.Path.GetFileName(projectFilePath);
@@ -688,6 +689,9 @@ namespace LCD7Editor
         /// </summary>
         public static bool isQuoteGateway(int index)
         {
+            // The area being edited is saved first, so that deletes and batch edits are in
+            // treeArea before it is read.
+            lcdData.saveCurrentArea();
             var tempDictKey = lcdData.treeArea.Keys.ToArray();
             for (int loop = 0; loop < tempDictKey.Length; loop++)
             {

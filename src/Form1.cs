@@ -499,6 +499,7 @@ namespace LCD7Editor
 
             buildDGVdevices();
             buildDGVscenes();
+            LoadButtonAndButtonGroup();
         }
         /// <summary>
         /// 新建项目
@@ -589,6 +590,7 @@ namespace LCD7Editor
             //读取按键组
             listView_groupPanel.Clear();
             imageList_groupImageDetail.Images.Clear();
+            imageList_groupImage.Images.Clear();
             for (int i = 0; i < lcdData.currentDXFdevice.Devices.BlockButtonGroup.Count; i++)
             {
                 // Each image key is "group" + index + ".png", and the list item below refers to
@@ -596,8 +598,6 @@ namespace LCD7Editor
                 imageList_groupImageDetail.Images.Add(
                 "group" + lcdData.currentDXFdevice.Devices.BlockButtonGroup[i].index + ".png",
                 getGroupImageDetail(lcdData.currentDXFdevice.Devices.BlockButtonGroup[i]));
-                // imageList_groupImage is not cleared here. Group images are added after the five
-                // red squares from setGroupImage and after any images from earlier loads.
                 imageList_groupImage.Images.Add(
                 "group" + lcdData.currentDXFdevice.Devices.BlockButtonGroup[i].index + ".png",
                 getGroupImage(lcdData.currentDXFdevice.Devices.BlockButtonGroup[i]));

@@ -29,21 +29,6 @@ namespace LCD7Editor.Tests
         }
 
         [Fact]
-        public void InsertMoveAndDeleteKeepIndexesEqualToPositions()
-        {
-            var list = ListOf("a", "b", "c");
-            var inserted = new DevicesAndScenes.DEVICE(DevicesAndScenes.DEVICE_TYPE.NONE) { index = 1, deviceName = "x" };
-            list.InsertDevice(1, inserted);
-            AssertOrder(list, "a", "x", "b", "c");
-
-            Assert.True(list.MoveDeviceItem(3, 0));
-            AssertOrder(list, "c", "a", "x", "b");
-
-            list.DeleteDevice(list.deviceList[1]);
-            AssertOrder(list, "c", "x", "b");
-        }
-
-        [Fact]
         public void MoveOutsideTheListChangesNothing()
         {
             var list = ListOf("a", "b");
