@@ -774,7 +774,6 @@ namespace LCD7Editor
                 }
                 else
                 {
-                    Form_MessageBox.Show(STR);
                     return false;
                 }
 
