@@ -206,6 +206,11 @@ namespace LCD7Editor
         /// </summary>
         private void cBox_AddressType_SelectedIndexChanged(object sender, EventArgs e)
         {
+            fillAddressIndex(cBox_AddressType, cBox_AddressIndex);
+        }
+
+        internal static void fillAddressIndex(ComboBox cBox_AddressType, ComboBox cBox_AddressIndex)
+        {
             cBox_AddressIndex.Items.Clear();
             if (cBox_AddressType.SelectedIndex != -1)
             {
@@ -218,9 +223,9 @@ namespace LCD7Editor
 
         /// <summary>
         /// The address is checked with Form_UpdateType's ranges: address 0-63, group 0-15, ALL
-        /// stores 0, and no address type is refused.
+        /// stores 0, and no address type is refused. The device and scene dialogs share it.
         /// </summary>
-        private bool checkAddress()
+        internal static bool checkAddress(ComboBox cBox_AddressType, ComboBox cBox_AddressIndex, ref DevicesAndScenes.TARGET_TYPE targetType, ref byte targetIndex)
         {
             DevicesAndScenes.TARGET_TYPE addressType = cBox_AddressType.SelectedItem == null ? DevicesAndScenes.TARGET_TYPE.NONE : DevicesAndScenes.TargetTypeName_UI2Enum[cBox_AddressType.SelectedItem.ToString()];
             switch (addressType)
@@ -228,7 +233,7 @@ namespace LCD7Editor
                 case DevicesAndScenes.TARGET_TYPE.ADDRESS:
                     if (cBox_AddressIndex.SelectedIndex >= 0 && cBox_AddressIndex.SelectedIndex <= 63)
                     {
-                        device.targetIndex = (byte)cBox_AddressIndex.SelectedIndex;
+                        targetIndex = (byte)cBox_AddressIndex.SelectedIndex;
                         break;
                     }
                     if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese)
@@ -239,7 +244,7 @@ namespace LCD7Editor
                 case DevicesAndScenes.TARGET_TYPE.GROUP:
                     if (cBox_AddressIndex.SelectedIndex >= 0 && cBox_AddressIndex.SelectedIndex <= 15)
                     {
-                        device.targetIndex = (byte)cBox_AddressIndex.SelectedIndex;
+                        targetIndex = (byte)cBox_AddressIndex.SelectedIndex;
                         break;
                     }
                     if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese)
@@ -248,7 +253,7 @@ namespace LCD7Editor
                         Form_MessageBox.Show("Group range is 0-15");
                     return false;
                 case DevicesAndScenes.TARGET_TYPE.ALL:
-                    device.targetIndex = 0;
+                    targetIndex = 0;
                     break;
                 default:
                     if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese)
@@ -257,13 +262,13 @@ namespace LCD7Editor
                         Form_MessageBox.Show("Please select a standard address type");
                     return false;
             }
-            device.targetType = addressType;
+            targetType = addressType;
             return true;
         }
 
         private void btn_OK_Click(object sender, EventArgs e)
         {
-            if (!checkAddress()) return;
+            if (!checkAddress(cBox_AddressType, cBox_AddressIndex, ref device.targetType, ref device.targetIndex)) return;
 
             device.index = cBox_Index.SelectedIndex;
             device.deviceName = tBox_Name.Text;

@@ -266,65 +266,13 @@ namespace LCD7Editor
         /// </summary>
         private void cBox_AddressType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            cBox_AddressIndex.Items.Clear();
-            if (cBox_AddressType.SelectedIndex != -1)
-            {
-                DevicesAndScenes.TARGET_TYPE addressType = DevicesAndScenes.TargetTypeName_UI2Enum[cBox_AddressType.SelectedItem.ToString()];
-                cBox_AddressIndex.Items.AddRange(DevicesAndScenes.TargetTypeIncludeTargetIndex[addressType]);
-                if (cBox_AddressIndex.Items.Count > 0)
-                    cBox_AddressIndex.SelectedIndex = 0;
-            }
-        }
-
-        /// <summary>
-        /// The address is checked with Form_UpdateType's ranges: address 0-63, group 0-15, ALL
-        /// stores 0, and no address type is refused.
-        /// </summary>
-        private bool checkAddress()
-        {
-            DevicesAndScenes.TARGET_TYPE addressType = cBox_AddressType.SelectedItem == null ? DevicesAndScenes.TARGET_TYPE.NONE : DevicesAndScenes.TargetTypeName_UI2Enum[cBox_AddressType.SelectedItem.ToString()];
-            switch (addressType)
-            {
-                case DevicesAndScenes.TARGET_TYPE.ADDRESS:
-                    if (cBox_AddressIndex.SelectedIndex >= 0 && cBox_AddressIndex.SelectedIndex <= 63)
-                    {
-                        scene.targetIndex = (byte)cBox_AddressIndex.SelectedIndex;
-                        break;
-                    }
-                    if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese)
-                        Form_MessageBox.Show("地址范围为0--63");
-                    else
-                        Form_MessageBox.Show("Address range is 0-63");
-                    return false;
-                case DevicesAndScenes.TARGET_TYPE.GROUP:
-                    if (cBox_AddressIndex.SelectedIndex >= 0 && cBox_AddressIndex.SelectedIndex <= 15)
-                    {
-                        scene.targetIndex = (byte)cBox_AddressIndex.SelectedIndex;
-                        break;
-                    }
-                    if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese)
-                        Form_MessageBox.Show("组范围为0--15");
-                    else
-                        Form_MessageBox.Show("Group range is 0-15");
-                    return false;
-                case DevicesAndScenes.TARGET_TYPE.ALL:
-                    scene.targetIndex = 0;
-                    break;
-                default:
-                    if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese)
-                        Form_MessageBox.Show("请选择标准的地址类型");
-                    else
-                        Form_MessageBox.Show("Please select a standard address type");
-                    return false;
-            }
-            scene.targetType = addressType;
-            return true;
+            Form_DeviceProperty.fillAddressIndex(cBox_AddressType, cBox_AddressIndex);
         }
 
         private void btn_OK_Click(object sender, EventArgs e)
         {
             if (!checkSceneType()) return;
-            if (!checkAddress()) return;
+            if (!Form_DeviceProperty.checkAddress(cBox_AddressType, cBox_AddressIndex, ref scene.targetType, ref scene.targetIndex)) return;
 
             scene.index = cBox_Index.SelectedIndex;
             scene.sceneName = tBox_Name.Text;
