@@ -684,8 +684,8 @@ namespace LCD7Editor
                 // drawing addArea stores the rebuilt entry itself.
                 else
                 {
-                lcdData.treeArea.Remove(btn.Name);
-                lcdData.treeArea.Add(btn.Name, a.areaPro);
+                    lcdData.treeArea.Remove(btn.Name);
+                    lcdData.treeArea.Add(btn.Name, a.areaPro);
                 }
             }
         }
