@@ -391,7 +391,7 @@ namespace LCD7Editor
         /// </summary>
         /// <param name="gateWay">网关index列表</param>
         /// <returns></returns>
-        private string GetGatewayTableText(int[] gateWay)
+        internal static string GetGatewayTableText(int[] gateWay)
         {
             string gateWayText = string.Empty;
             // Gateway indexes that are not in Class_Gateway.gateway are skipped silently; gateWay

@@ -108,17 +108,23 @@ namespace LCD7Editor
             }
         }
 
+        private void refressIcon()
+        {
+            showIcon(pBox_Icon, lab_IconColor, device.iconColor.Value, device.iconStream);
+        }
+
         /// <summary>
         /// Shows the icon over its background colour, as the grid does, and the colour's values.
+        /// The device and scene dialogs share it.
         /// </summary>
-        private void refressIcon()
+        internal static void showIcon(PictureBox pBox_Icon, Label lab_IconColor, Color color, byte[] iconStream)
         {
             Bitmap bt = new Bitmap(pBox_Icon.ClientSize.Width, pBox_Icon.ClientSize.Height);
             Graphics g = Graphics.FromImage(bt);
-            g.Clear(device.iconColor.Value);
-            if (device.iconStream != null && device.iconStream.Length > 0)
+            g.Clear(color);
+            if (iconStream != null && iconStream.Length > 0)
             {
-                using (MemoryStream ms = new MemoryStream(device.iconStream))
+                using (MemoryStream ms = new MemoryStream(iconStream))
                 using (Bitmap icon = new Bitmap(ms))
                 {
                     g.DrawImage(icon, new Rectangle(0, 0, bt.Width, bt.Height));
@@ -127,20 +133,13 @@ namespace LCD7Editor
             g.Dispose();
             pBox_Icon.Image = bt;
 
-            Color c = device.iconColor.Value;
             lab_IconColor.Text = (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese ? "透明度：" : "Transparency：")
-                + ((int)((255 - c.A) / 2.55)) + "   R：" + c.R + "  G：" + c.G + "  B：" + c.B;
+                + ((int)((255 - color.A) / 2.55)) + "   R：" + color.R + "  G：" + color.G + "  B：" + color.B;
         }
 
         private void refressGateway()
         {
-            string text = string.Empty;
-            foreach (int key in device.gateWay)
-            {
-                if (Class_Gateway.gateway.ContainsKey(key))
-                    text += Class_Gateway.gateway[key].index + "-" + Class_Gateway.gateway[key].name + Environment.NewLine;
-            }
-            tBox_Gateway.Text = text;
+            tBox_Gateway.Text = Form1.GetGatewayTableText(device.gateWay);
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -121,39 +120,14 @@ namespace LCD7Editor
             }
         }
 
-        /// <summary>
-        /// Shows the icon over its background colour, as the grid does, and the colour's values.
-        /// </summary>
         private void refressIcon()
         {
-            Bitmap bt = new Bitmap(pBox_Icon.ClientSize.Width, pBox_Icon.ClientSize.Height);
-            Graphics g = Graphics.FromImage(bt);
-            g.Clear(scene.iconColor.Value);
-            if (scene.iconStream != null && scene.iconStream.Length > 0)
-            {
-                using (MemoryStream ms = new MemoryStream(scene.iconStream))
-                using (Bitmap icon = new Bitmap(ms))
-                {
-                    g.DrawImage(icon, new Rectangle(0, 0, bt.Width, bt.Height));
-                }
-            }
-            g.Dispose();
-            pBox_Icon.Image = bt;
-
-            Color c = scene.iconColor.Value;
-            lab_IconColor.Text = (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese ? "透明度：" : "Transparency：")
-                + ((int)((255 - c.A) / 2.55)) + "   R：" + c.R + "  G：" + c.G + "  B：" + c.B;
+            Form_DeviceProperty.showIcon(pBox_Icon, lab_IconColor, scene.iconColor.Value, scene.iconStream);
         }
 
         private void refressGateway()
         {
-            string text = string.Empty;
-            foreach (int key in scene.gateWay)
-            {
-                if (Class_Gateway.gateway.ContainsKey(key))
-                    text += Class_Gateway.gateway[key].index + "-" + Class_Gateway.gateway[key].name + Environment.NewLine;
-            }
-            tBox_Gateway.Text = text;
+            tBox_Gateway.Text = Form1.GetGatewayTableText(scene.gateWay);
         }
 
         private void btn_Icon_Click(object sender, EventArgs e)
