@@ -9,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using LCD7Editor;
 using Xunit;
+using static LCD7Editor.Tests.Reflect;
 
 namespace LCD7Editor.Tests
 {
@@ -18,7 +19,6 @@ namespace LCD7Editor.Tests
     /// </summary>
     public class AreaPlanTests : IDisposable
     {
-        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
         private static readonly string Data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestData");
         // The test plan with its first lamp on address 21 instead of 1.
         private static readonly string Plan2 = Path.Combine(Path.GetTempPath(), "areaplan_plan2.dxf");
@@ -36,21 +36,6 @@ namespace LCD7Editor.Tests
         {
             foreach (Thread worker in Lcd.treeThread.Values.ToList()) worker.Join(5000);
             main.Dispose();
-        }
-
-        private static object Call(object target, string name, params object[] args)
-        {
-            return target.GetType().GetMethod(name, Any).Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, Any).GetValue(target);
-        }
-
-        private static LCDData Lcd
-        {
-            get { return (LCDData)typeof(Form1).GetField("lcdData", Any).GetValue(null); }
         }
 
         private Panel Plan { get { return Field<Panel>(main, "panel_CADLay"); } }

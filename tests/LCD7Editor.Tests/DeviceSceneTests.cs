@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using LCD7Editor;
 using Xunit;
+using static LCD7Editor.Tests.Reflect;
 
 namespace LCD7Editor.Tests
 {
@@ -13,7 +14,6 @@ namespace LCD7Editor.Tests
     /// </summary>
     public class DeviceSceneTests : IDisposable
     {
-        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
         private readonly Form1 main;
 
         public DeviceSceneTests()
@@ -29,21 +29,6 @@ namespace LCD7Editor.Tests
         {
             Call(main, "TSMenuItem_chinese_Click", null, EventArgs.Empty);
             main.Dispose();
-        }
-
-        private static object Call(object target, string name, params object[] args)
-        {
-            return target.GetType().GetMethod(name, Any).Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, Any).GetValue(target);
-        }
-
-        private static LCDData Lcd
-        {
-            get { return (LCDData)typeof(Form1).GetField("lcdData", Any).GetValue(null); }
         }
 
         private static void Select(Form form, string combo, string item)

@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using LCD7Editor;
 using Xunit;
+using static LCD7Editor.Tests.Reflect;
 
 namespace LCD7Editor.Tests
 {
@@ -82,16 +83,6 @@ namespace LCD7Editor.Tests
             new Random(4).NextBytes(data);
             File.WriteAllBytes(project, data);
             return new[] { json, project };
-        }
-
-        private static object Call(Form_Connet form, string method, params object[] args)
-        {
-            return typeof(Form_Connet).GetMethod(method, Private).Invoke(form, args);
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, Private).GetValue(form);
         }
 
         private static void PumpUntil(Func<bool> done)
