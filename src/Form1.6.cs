@@ -48,9 +48,10 @@ namespace LCD7Editor
                 case LampState.on:
                     //tick状态
                     g.DrawRectangle(new Pen(Color.White, 3), r);
-                    // One point every 5 px across the opened part. Example: width 50 at level 254
-                    // gives 50*254/254/5+1 = 11 points; at level 127 it gives 25/5+1 = 6.
-                    Point[] pta = new Point[(r.Width * level / 254 / 5 + 1)];
+                    // One point every 5 px across the opened part, and at least the first and last.
+                    // Example: width 50 at level 254 gives 50*254/254/5+1 = 11 points; at level 127
+                    // it gives 25/5+1 = 6; at level 5 it gives 2.
+                    Point[] pta = new Point[Math.Max(2, r.Width * level / 254 / 5 + 1)];
                     // The first and last points sit on the mid line. The last one lies at
                     // width*level/254, which marks how far the curtain is open.
                     pta[0] = new Point(r.X, r.Y + r.Height / 2);

@@ -59,8 +59,8 @@ namespace LCD7Editor
             layout.Controls.Add(new Label { Text = text, AutoSize = true, MaximumSize = new Size(600, 0), Margin = new Padding(0, 8, 0, 16) }, 1, 0);
 
             FlowLayoutPanel buttonPanel = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Fill };
-            layout.Controls.Add(buttonPanel, 0, 1);
-            layout.SetColumnSpan(buttonPanel, 2);
+            // Under the text, not across both columns: Mono's table widens no column for a spanning control.
+            layout.Controls.Add(buttonPanel, 1, 1);
             switch (buttons)
             {
                 case CYButtons.OKCancel:

@@ -354,5 +354,15 @@ namespace LCD7Editor.Tests
             Assert.False(timer.Enabled);
             Assert.Null(item.Image);
         }
+
+        [Fact]
+        public void MonitorDrawsACurtainThatIsOnAtALowLevel()
+        {
+            CreateArea("A");
+            // The curtain on address 7 reported on at level 1: less than 5 px of it is open.
+            Call(main, "ResetLampState", new object[] { new int[,] { { 7, 1, 1, -1 } } });
+            Assert.Equal(AreaDeviceDXF.LampState.on, Lcd.currentDXFdevice.Devices.BlockCurtain[0].state);
+            Call(main, "RefressLamp");
+        }
     }
 }
