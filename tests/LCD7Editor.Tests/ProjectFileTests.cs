@@ -104,15 +104,20 @@ namespace LCD7Editor.Tests
         }
 
         /// <summary>
-        /// Answers the file dialog (Mono's own form) with the given path, and any message with OK.
+        /// Answers the file dialog (Mono's own form) as a user types into its name box: first the
+        /// file's folder, which the dialog opens (the folder it remembers may be gone), then the
+        /// path. Any message is answered with OK.
         /// </summary>
         private static DialogResult Choose(Form form, string path)
         {
             FieldInfo owner = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
             if (owner == null) return DialogResult.OK;
             object dialog = owner.GetValue(form);
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = path;
-            ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+            foreach (string typed in new[] { Path.GetDirectoryName(path), path })
+            {
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = typed;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+            }
             return DialogResult.OK;
         }
 
