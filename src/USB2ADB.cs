@@ -70,7 +70,7 @@ namespace LCD7Editor
                 }
                 if (adb_process.process.StandardError.Peek() > -1)
                 {
-                    adb_process.OutputString = adb_process.process.StandardError.ReadToEnd();
+                    adb_process.OutputString += adb_process.process.StandardError.ReadToEnd();
                 }
                 adb_process.process.WaitForExit();
                 adb_process.ExitCode = adb_process.process.ExitCode;
@@ -313,7 +313,7 @@ namespace LCD7Editor
 
                 for (i = 0; i < devices.Length; i++)
                 {
-                    Run("shell am broadcast -a NotifyServiceStop");
+                    Run("-s " + devices[i] + " shell am broadcast -a NotifyServiceStop");
                     Thread.Sleep(30);
                     Run("-s " + devices[i] + " forward tcp:12580 tcp:10086");
                     Thread.Sleep(30);
@@ -370,7 +370,8 @@ namespace LCD7Editor
             }
             catch (Exception ex)
             {
-                c_thread.Abort();
+                // No receive thread exists yet when the first connect fails.
+                if (c_thread != null) c_thread.Abort();
                 socketSend.Close();
                 white = false;
                 resultMes = "连接失败,error4！";
@@ -396,6 +397,7 @@ namespace LCD7Editor
                     mes = "连接已中断，请重试。";
                 else
                     mes = "The connection has been interrupted. Please try again.";
+                return false;
             }
             Stopwatch sw = new Stopwatch();
             sw.Restart();
@@ -466,6 +468,7 @@ namespace LCD7Editor
                     mes = "连接已中断，请重试。";
                 else
                     mes = "The connection has been interrupted. Please try again.";
+                return false;
             }
             sw.Restart();
             while (received != "ready OK" && sw.ElapsedMilliseconds < 500)
@@ -503,7 +506,7 @@ namespace LCD7Editor
                 bool white = false;
                 System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
                 FileInfo t = new FileInfo(sendFilePath);
-                FileStream s = t.OpenRead();
+                using FileStream s = t.OpenRead();
 
                 long bufferLen = t.Length;
                 // bufferLen equals the file length, so num is 1 and yushu is 0, and the whole file
@@ -685,7 +688,7 @@ namespace LCD7Editor
                 bool white = false;
                 Stopwatch sw = new Stopwatch();
                 FileInfo t = new FileInfo(sendFilePath);
-                FileStream s = t.OpenRead();
+                using FileStream s = t.OpenRead();
 
 
                 long bufferLen = t.Length;
