@@ -972,6 +972,8 @@ namespace LCD7Editor
                     }
                     catch
                     {
+                        // A dropped connection is reported by the outer catch, not waited on forever.
+                        throw;
                     }
 
                     //等待接收数据
@@ -1274,7 +1276,7 @@ namespace LCD7Editor
                             Application.DoEvents();
 
                             //匹配设备ID发送数据
-
+                            bool matched = false;
                             for (int j1 = 0; j1 < LCD7_Sock_array.Length; j1++)
                             {
                                 //匹配IP
@@ -1287,10 +1289,11 @@ namespace LCD7Editor
                                     thread_readProjectOverUI.IsBackground = true;
                                     thread_readProjectOverUI.Start(str_DeviceID);
                                     Thread.Sleep(100);
+                                    matched = true;
                                     break;
                                 }
                             }
-                            if (overRead && (tableLayoutPanel1.Controls[i].Text == str_DeviceID + "-读取中" ||
+                            if (!matched && (tableLayoutPanel1.Controls[i].Text == str_DeviceID + "-读取中" ||
                                 tableLayoutPanel1.Controls[i].Text == str_DeviceID + "-Reading"))
                             {
                                 if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese)
@@ -1298,6 +1301,9 @@ namespace LCD7Editor
                                 else
                                     m_SyncContext.Send(RefressLCD7Item, new string[] { str_DeviceID, "Matching device failure" });
                                 Application.DoEvents();
+                                // No read was started, so the buttons are given back here.
+                                overRead = true;
+                                overReadUI(string.Empty);
                             }
 
                             break;
@@ -1573,7 +1579,7 @@ namespace LCD7Editor
             //发送文件
 
             FileInfo fileInfo = new FileInfo(Filename);             //文件信息
-            FileStream fileStream = fileInfo.OpenRead();            //获取文件
+            using FileStream fileStream = fileInfo.OpenRead();      //获取文件
             long fileLenth = fileInfo.Length;                       //获取文件的长度
             int num = (int)(fileInfo.Length / fileLenth);      //整除
             int num1 = (int)(fileInfo.Length - fileLenth * num);//余数
@@ -1995,7 +2001,7 @@ namespace LCD7Editor
                 {
                     mes = LCD7_Socket[s];
 
-                    if (str.Length > "Vx.x.x".Length)//Vxx.xx.xx
+                    if (str.Length >= "Vx.x.x".Length)//Vxx.xx.xx
                     {
                         string tstr = str.Substring(1).Trim();
                         string[] tarr = tstr.Split('.');
@@ -2124,7 +2130,8 @@ namespace LCD7Editor
                     return;
 
                 sendFileNetwork(Filename, s);
-                sendFileNetwork(Projectname, s);
+                if (LCD7_Socket[s].isSuccess)
+                    sendFileNetwork(Projectname, s);
 
                 #endregion
 
@@ -2167,7 +2174,7 @@ namespace LCD7Editor
                     }
                     catch (Exception e1)
                     {
-
+                        arr[i].socket.Close();
                     }
                 }
                 LCD7_Socket = new Dictionary<Socket, LCD7_Socket_Mes>();
@@ -2349,6 +2356,7 @@ namespace LCD7Editor
                                 }
                                 else
                                 {
+                                    client.Close();
                                     if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese)
                                         Form_MessageBox.Show("添加失败，设备已存在。");
                                     else
@@ -2358,6 +2366,7 @@ namespace LCD7Editor
                             }
                             else
                             {
+                                client.Close();
                                 if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese)
                                     Form_MessageBox.Show("添加失败，IP地址和MAC地址不匹配。");
                                 else
@@ -2367,6 +2376,7 @@ namespace LCD7Editor
                         }
                         catch (Exception e1)
                         {
+                            client.Close();
                             if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese)
                                 Form_MessageBox.Show("添加失败，设备未有回应。");
                             else
@@ -2376,6 +2386,7 @@ namespace LCD7Editor
                     }
                     else
                     {
+                        client.Close();
                         if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese)
                             Form_MessageBox.Show("添加失败，设备不存在。");
                         else

@@ -2,8 +2,10 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using LCD7Editor;
@@ -202,6 +204,53 @@ namespace LCD7Editor.Tests
             }
             Assert.Equal(File.ReadAllBytes(files[0]), File.ReadAllBytes(Path.Combine(panelFolder, "tempLCD7.json")));
             Assert.Equal(File.ReadAllBytes(files[1]), File.ReadAllBytes(Path.Combine(panelFolder, "tempLCD7.LCD7Pro")));
+        }
+
+        /// <summary>
+        /// A panel on the add-by-IP port that answers each command with the next reply in turn, as
+        /// for a whole send, and hangs up after a second without one.
+        /// </summary>
+        [Theory]
+        // Another version of the app gets the advice to update it.
+        [InlineData("V1.1.0", "tempLCD7.json", "请先更新7寸屏APP版本。", "Please update the app version of 7-inch screen first.")]
+        // A first file that the panel does not take fails the panel, even though it would take the second.
+        [InlineData("V1.2.0", "busy", "\"send Filename\"时，得到意外的回复。", "unexpected response(send Filename).")]
+        public void LanSendShowsWhyAPanelFailed(string version, string firstFileReply, string chinese, string english)
+        {
+            string json = Path.Combine(work, "tempLCD7.json"), project = Path.Combine(work, "tempLCD7.LCD7Pro");
+            File.WriteAllText(json, "{}");
+            File.WriteAllText(project, "project");
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 10088);
+            listener.Start();
+            Thread fake = new Thread(() =>
+            {
+                using (Socket s = listener.AcceptSocket())
+                {
+                    s.ReceiveTimeout = 1000;
+                    try
+                    {
+                        foreach (string reply in new[] { "LCD7_127.0.0.1/00:11:22:33:44:55", "OK", version, "ready OK", firstFileReply,
+                            "tempLCD7.LCD7Pro", "read file length ok:7", "read file ok" })
+                        {
+                            s.Receive(new byte[1024]);
+                            s.Send(Encoding.UTF8.GetBytes(reply));
+                        }
+                    }
+                    catch (SocketException) { }
+                }
+            }) { IsBackground = true };
+            fake.Start();
+            using (Form_Connet form = new Form_Connet(json, project, true, false))
+            {
+                AddPanelByIp(form);
+                listener.Stop();
+                Call(form, "btn_WriteTypeOK_Click", null, EventArgs.Empty);
+                Stopwatch after = null;
+                PumpUntil(() => !fake.IsAlive && (after = after ?? Stopwatch.StartNew()).ElapsedMilliseconds > 300);
+                CheckBox device = Field<TableLayoutPanel>(form, "tableLayoutPanel1").Controls.Cast<CheckBox>().Single(c => c.Name != "ckBox_All");
+                Assert.Contains(device.Text, new[] { "127.0.0.1/00:11:22:33:44:55-失败," + chinese, "127.0.0.1/00:11:22:33:44:55-Fail," + english });
+                Call(form, "btn_WriteTypeCancle_Click", null, EventArgs.Empty);
+            }
         }
 
         [Fact]
