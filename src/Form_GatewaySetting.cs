@@ -82,6 +82,7 @@ namespace LCD7Editor
             {
                this.refreshGatewayList();
             }
+            form_gatewayProperty.Dispose();
          }
          else if (eRowIndex > -1)//编辑
          {
@@ -103,6 +104,7 @@ namespace LCD7Editor
             {
                this.refreshGatewayList();
             }
+            form_gatewayProperty.Dispose();
 
          }
       }
@@ -377,10 +379,9 @@ namespace LCD7Editor
 
                foreach (System.Management.ManagementObject oj in coll)
                {
-                  // Each enabled adapter overwrites gateway, so the last one wins. Any exception,
-                  // such as an adapter with no gateway array, ends the loop, and gateway keeps the
-                  // last value already set.
-                  if (Convert.ToBoolean(oj["ipEnabled"]) == true)
+                  // Each enabled adapter with a default gateway overwrites gateway, so the last one
+                  // wins. An adapter with no gateway array is passed over.
+                  if (Convert.ToBoolean(oj["ipEnabled"]) == true && oj["DefaultIPGateway"] is string[])
                   {
                      string[] ipAddresses = oj["IPAddress"] as string[];
                      string ipAddress = ipAddresses[0];
@@ -533,6 +534,7 @@ namespace LCD7Editor
             {
                IPEndPoint ipEndPoint = new IPEndPoint(IPAddress.Parse(ip), Convert.ToInt32(portList[i]));
                TcpClient testClient = new TcpClient();
+               testClient.Close();
                testClient = TimeOutSocket.TryConnect(ipEndPoint, timeOut);
                if (testClient.Connected)
                {
@@ -555,8 +557,10 @@ namespace LCD7Editor
                      }
                   }
                   catch { }
+                  testClient.Close();
                   break;
                }
+               testClient.Close();
             }
             lock (IPList) { IPList[ip] = -1; }
          }
