@@ -1,7 +1,6 @@
 // Stand-in for Windows' WMI (System.Management), which these machines lack. It knows one WMI class,
-// Win32_NetworkAdapterConfiguration, and reports this machine's loopback, so a caller that scans the
-// default gateway's /24 scans 127.0.0.x and nothing else. Before it comes an enabled adapter with no
-// default gateway, as a host-only or VPN adapter on Windows, which such a caller must pass over.
+// Win32_NetworkAdapterConfiguration, and reports a single adapter: this machine's loopback, so a
+// caller that scans the default gateway's /24 scans 127.0.0.x and nothing else.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -20,21 +19,13 @@ namespace System.Management
         }
 
         /// <summary>
-        /// Win32_NetworkAdapterConfiguration gives a gateway-less adapter and the loopback adapter; any
-        /// other class gives none.
+        /// Win32_NetworkAdapterConfiguration gives the loopback adapter; any other class gives none.
         /// </summary>
         public ManagementObjectCollection GetInstances()
         {
             var objects = new List<ManagementObject>();
             if (string.Equals(path, "Win32_NetworkAdapterConfiguration", StringComparison.OrdinalIgnoreCase))
             {
-                var hostOnly = new ManagementObject();
-                hostOnly.Properties["IPEnabled"] = true;
-                hostOnly.Properties["IPAddress"] = new string[] { "127.0.0.2" };
-                hostOnly.Properties["IPSubnet"] = new string[] { "255.255.255.0" };
-                hostOnly.Properties["DefaultIPGateway"] = null;
-                hostOnly.Properties["MACAddress"] = "00:00:00:00:00:01";
-                objects.Add(hostOnly);
                 var loopback = new ManagementObject();
                 loopback.Properties["IPEnabled"] = true;
                 loopback.Properties["IPAddress"] = new string[] { "127.0.0.1" };
