@@ -552,23 +552,23 @@ namespace LCD7Editor
                 for (int j = 0; j < lcdData.currentDXFdevice.Devices.BlockLamp.Count; j++)
                 {
                     // The address text must be a number once "A" is removed; an empty or other
-                    // text makes int.Parse throw. Addresses outside 0 to 63 are never matched.
-                    if (int.Parse(lcdData.currentDXFdevice.Devices.BlockLamp[j].add.Replace("A", string.Empty).Trim()) == i)
+                    // text is skipped. Addresses outside 0 to 63 are never matched.
+                    if (int.TryParse(lcdData.currentDXFdevice.Devices.BlockLamp[j].add.Replace("A", string.Empty).Trim(), out int add) && add == i)
                         names[i] = names[i].Length > 0 ? names[i] + ";" + lcdData.currentDXFdevice.Devices.BlockLamp[j].type : lcdData.currentDXFdevice.Devices.BlockLamp[j].type;
                 }
                 for (int j = 0; j < lcdData.currentDXFdevice.Devices.BlockLineLamp.Count; j++)
                 {
-                    if (int.Parse(lcdData.currentDXFdevice.Devices.BlockLineLamp[j].add.Replace("A", string.Empty).Trim()) == i)
+                    if (int.TryParse(lcdData.currentDXFdevice.Devices.BlockLineLamp[j].add.Replace("A", string.Empty).Trim(), out int add) && add == i)
                         names[i] = names[i].Length > 0 ? names[i] + ";" + lcdData.currentDXFdevice.Devices.BlockLineLamp[j].type : lcdData.currentDXFdevice.Devices.BlockLineLamp[j].type;
                 }
                 for (int j = 0; j < lcdData.currentDXFdevice.Devices.BlockCurtain.Count; j++)
                 {
-                    if (int.Parse(lcdData.currentDXFdevice.Devices.BlockCurtain[j].add.Replace("A", string.Empty).Trim()) == i)
+                    if (int.TryParse(lcdData.currentDXFdevice.Devices.BlockCurtain[j].add.Replace("A", string.Empty).Trim(), out int add) && add == i)
                         names[i] = names[i].Length > 0 ? names[i] + ";" + lcdData.currentDXFdevice.Devices.BlockCurtain[j].type : lcdData.currentDXFdevice.Devices.BlockCurtain[j].type;
                 }
                 for (int j = 0; j < lcdData.currentDXFdevice.Devices.BlockFan.Count; j++)
                 {
-                    if (int.Parse(lcdData.currentDXFdevice.Devices.BlockFan[j].add.Replace("A", string.Empty).Trim()) == i)
+                    if (int.TryParse(lcdData.currentDXFdevice.Devices.BlockFan[j].add.Replace("A", string.Empty).Trim(), out int add) && add == i)
                         names[i] = names[i].Length > 0 ? names[i] + ";" + lcdData.currentDXFdevice.Devices.BlockFan[j].type : lcdData.currentDXFdevice.Devices.BlockFan[j].type;
                 }
             }

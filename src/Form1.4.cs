@@ -26,9 +26,9 @@ namespace LCD7Editor
             //Block灯具
             for (int i = 0; i < lcdData.currentDXFdevice.Devices.BlockLamp.Count; i++)
             {
-                // "A17" becomes 17 before comparison. int.Parse throws on an empty or non-numeric
-                // address, and this method does not catch it.
-                if (int.Parse(lcdData.currentDXFdevice.Devices.BlockLamp[i].add.Replace("A", string.Empty).Trim()) == address)
+                // "A17" becomes 17 before comparison. An empty or non-numeric address matches
+                // nothing.
+                if (int.TryParse(lcdData.currentDXFdevice.Devices.BlockLamp[i].add.Replace("A", string.Empty).Trim(), out int add) && add == address)
                 {
                     AreaDeviceDXF.BLOCK_LAMP_STRUCT tempLamp = lcdData.currentDXFdevice.Devices.BlockLamp[i];
                     tempLamp.name = name;
@@ -43,7 +43,7 @@ namespace LCD7Editor
             //BlockLine灯具
             for (int i = 0; i < lcdData.currentDXFdevice.Devices.BlockLineLamp.Count; i++)
             {
-                if (int.Parse(lcdData.currentDXFdevice.Devices.BlockLineLamp[i].add.Replace("A", string.Empty).Trim()) == address)
+                if (int.TryParse(lcdData.currentDXFdevice.Devices.BlockLineLamp[i].add.Replace("A", string.Empty).Trim(), out int add) && add == address)
                 {
                     AreaDeviceDXF.BLOCK_LINE_LAMP_STRUCT tempLineLamp = lcdData.currentDXFdevice.Devices.BlockLineLamp[i];
                     tempLineLamp.name = name;
@@ -56,7 +56,7 @@ namespace LCD7Editor
             //BlockCurtain灯具
             for (int i = 0; i < lcdData.currentDXFdevice.Devices.BlockCurtain.Count; i++)
             {
-                if (int.Parse(lcdData.currentDXFdevice.Devices.BlockCurtain[i].add.Replace("A", string.Empty).Trim()) == address)
+                if (int.TryParse(lcdData.currentDXFdevice.Devices.BlockCurtain[i].add.Replace("A", string.Empty).Trim(), out int add) && add == address)
                 {
                     AreaDeviceDXF.BLOCK_CURTAIN_STRUCT tempCurtain = lcdData.currentDXFdevice.Devices.BlockCurtain[i];
                     tempCurtain.name = name;
@@ -69,7 +69,7 @@ namespace LCD7Editor
             //BlockFan灯具
             for (int i = 0; i < lcdData.currentDXFdevice.Devices.BlockFan.Count; i++)
             {
-                if (int.Parse(lcdData.currentDXFdevice.Devices.BlockFan[i].add.Replace("A", string.Empty).Trim()) == address)
+                if (int.TryParse(lcdData.currentDXFdevice.Devices.BlockFan[i].add.Replace("A", string.Empty).Trim(), out int add) && add == address)
                 {
                     AreaDeviceDXF.BLOCK_FAN_STRUCT tempFan = lcdData.currentDXFdevice.Devices.BlockFan[i];
                     tempFan.name = name;

@@ -402,10 +402,10 @@ namespace LCD7Editor
                         lcdData.currentDXFdevice.Devices.BlockButtonGroup.Insert(i, temp);
                         lcdData.currentDXFdevice.selectButtonGroup = temp;
                         // Both thumbnails are rebuilt so the colours show the new placement state.
-                        imageList_groupImageDetail.Images.RemoveByKey(listView_groupPanel.SelectedItems[0].Name + ".png");
-                        imageList_groupImageDetail.Images.Add(listView_groupPanel.SelectedItems[0].Name + ".png", getGroupImageDetail(temp));
-                        imageList_groupImage.Images.RemoveByKey(listView_groupPanel.SelectedItems[0].Name + ".png");
-                        imageList_groupImage.Images.Add(listView_groupPanel.SelectedItems[0].Name + ".png", getGroupImage(temp));
+                        imageList_groupImageDetail.Images.RemoveByKey(item.Name + ".png");
+                        imageList_groupImageDetail.Images.Add(item.Name + ".png", getGroupImageDetail(temp));
+                        imageList_groupImage.Images.RemoveByKey(item.Name + ".png");
+                        imageList_groupImage.Images.Add(item.Name + ".png", getGroupImage(temp));
                         listView_groupPanel.Refresh();
                         listView_groupDetail.Refresh();
                         RefressLamp();

@@ -24,12 +24,20 @@ namespace LCD7Editor.Tests
         private static AreaDeviceDXF.DEVICES Devices(Form1 f) => Data(f).currentDXFdevice.Devices;
         private static ListView List(Form1 f, string name) => (ListView)Field(f, name);
 
-        private static Form1 FormWithButtons(int count)
+        // With plan, the area gets the test plan and its devices as addArea loads them.
+        private static Form1 FormWithButtons(int count, bool plan = false)
         {
             var f = new Form1();
             f.Show();
             using (new DialogAnswerer(m => DialogResult.OK))
                 Click(f, "btn_CreatArea_Click");
+            if (plan)
+            {
+                string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestData");
+                Data(f).currentWMF.LoadWMF(File.ReadAllBytes(Path.Combine(data, "plan.wmf")));
+                Data(f).currentWMF.WMF2Image(((Panel)Field(f, "panel_CADLay")).Size);
+                Data(f).currentDXFdevice.LoadDeviceFormDXF(Path.Combine(data, "plan.dxf"));
+            }
             var report = new int[count, 2];
             for (int i = 0; i < count; i++) report[i, 0] = 10 + i;
             f.ResetButtonState(report);
@@ -98,6 +106,44 @@ namespace LCD7Editor.Tests
                 Assert.Equal(new[] { "A10", "A11", "A12", "A13" }, Devices(f).BlockButton.Select(b => b.add).OrderBy(a => a));
                 Assert.All(Devices(f).BlockButton, b => Assert.Equal(AreaDeviceDXF.ButtonState.SYS, b.state));
                 Assert.Equal(4, List(f, "listView_buttonPanel").Items.Count);
+            }
+        }
+
+        [Fact]
+        public void MonitorReportsLooseAndGroupedButtonsEachOnTheirOwnRow()
+        {
+            using (var f = FormWithButtons(4, true))
+            using (new DialogAnswerer(m => DialogResult.OK))
+            {
+                Select(f, "listView_buttonPanel", "button2", "button3");
+                Click(f, "button_Group_Click");
+                Click(f, "timer_RefressLampState_Tick");
+                // Every reported address has its button, so no new one is added.
+                Assert.Equal(new[] { "A10", "A11" }, Devices(f).BlockButton.Select(b => b.add));
+            }
+        }
+
+        [Fact]
+        public void PanelDraggedOntoThePlanGetsItsOwnThumbnailRedrawn()
+        {
+            using (var f = FormWithButtons(4, true))
+            using (new DialogAnswerer(m => DialogResult.OK))
+            {
+                Select(f, "listView_buttonPanel", "button0", "button1");
+                Click(f, "button_Group_Click");
+                Select(f, "listView_groupPanel");
+                Select(f, "listView_buttonPanel", "button2", "button3");
+                Click(f, "button_Group_Click");
+                Select(f, "listView_groupPanel", "group0", "group1");
+
+                var plan = (Panel)Field(f, "panel_CADLay");
+                Point at = plan.PointToScreen(new Point(plan.Width / 2, plan.Height / 2));
+                var drop = new DragEventArgs(new DataObject(List(f, "listView_groupPanel").Items["group1"]), 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.All);
+                typeof(Form1).GetMethod("panel_CADLay_DragDrop", Any).Invoke(f, new object[] { plan, drop });
+
+                Assert.Equal(AreaDeviceDXF.ButtonState.CAD, Devices(f).BlockButtonGroup.Single(g => g.index == 1).state);
+                // The thumbnail's frame shows the panel's state colour.
+                Assert.Equal(Color.Red.ToArgb(), ((Bitmap)((ImageList)Field(f, "imageList_groupImage")).Images["group1.png"]).GetPixel(0, 20).ToArgb());
             }
         }
 

@@ -150,6 +150,18 @@ namespace LCD7Editor.Tests
         }
 
         [Fact]
+        public void LampIsFoundAndRenamedByAddressBesideOneWithoutAddress()
+        {
+            AddArea();
+            // A DXF block with no address text gives a lamp with an empty address.
+            Lcd.currentDXFdevice.Devices.BlockLamp.Add(new AreaDeviceDXF.BLOCK_LAMP_STRUCT { type = "L1", add = "" });
+            Lcd.currentDXFdevice.Devices.BlockLamp.Add(new AreaDeviceDXF.BLOCK_LAMP_STRUCT { type = "L2", add = "A5" });
+            Assert.Equal("L2", main.getLampType()[5]);
+            Assert.True(main.setLampName(5, "hall"));
+            Assert.Equal(new string[] { null, "hall" }, Lcd.currentDXFdevice.Devices.BlockLamp.Select(l => l.name));
+        }
+
+        [Fact]
         public void ScenesAreAddedEditedMovedAndDeletedFromTheGrid()
         {
             AddArea();
