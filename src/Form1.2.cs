@@ -18,8 +18,8 @@ namespace LCD7Editor
             if (lcdData.currentDXFdevice.selectedDevice == AreaDeviceDXF.SelectedDeviceStype.group && isSelectedButtonGroup(e.Location, out iSelectedButtonGroup, true) && lcdData.currentDXFdevice.selectButtonGroup.index == iSelectedButtonGroup.index)
             {
                 moveButtonGroupregLoc = e.Location;
-                cursorimage = new Bitmap(global::LCD7Editor.Properties.Resources.MouseCursor_1);
-                cursorimage = new Bitmap(cursorimage, new Size(30, 30));
+                using (Bitmap original = new Bitmap(global::LCD7Editor.Properties.Resources.MouseCursor_1))
+                    cursorimage = new Bitmap(original, new Size(30, 30));
                 // The cursor hotspot is the top-left corner of the 30x30 image.
                 SetCursor(cursorimage, new Point(0, 0));//參考https://www.codeproject.com/Questions/214806/how-to-change-cursor-for-a-period-of-time-in-Csharp
             }
@@ -109,7 +109,7 @@ namespace LCD7Editor
                 // This is thumbnail pixels per screen pixel of drag, used to move the red frame in
                 // step with the drawing.
                 panelMouseMovePar = (decimal)panel2.Controls["panelLoc"].Width * lcdData.currentWMF.imageScale / lcdData.currentWMF.imageFiledeletetransSize.Width;
-                panel2.Controls["panelLoc"].CreateGraphics().DrawRectangle(new Pen(Brushes.Red, 3), rectChild);
+                using (Graphics locGr = panel2.Controls["panelLoc"].CreateGraphics()) using (Pen framePen = new Pen(Brushes.Red, 3)) locGr.DrawRectangle(framePen, rectChild);
             }
         }
 
@@ -129,7 +129,7 @@ namespace LCD7Editor
                     panel2.Controls["movePanel"].Refresh();
                 }
                 panel2.Controls["panelLoc"].Refresh();
-                panel2.Controls["panelLoc"].CreateGraphics().DrawRectangle(new Pen(Brushes.Red, 3), rect);
+                using (Graphics locGr = panel2.Controls["panelLoc"].CreateGraphics()) using (Pen framePen = new Pen(Brushes.Red, 3)) locGr.DrawRectangle(framePen, rect);
             }
         }
 
@@ -165,11 +165,15 @@ namespace LCD7Editor
             {
                 // The previous selections are copied before the out calls overwrite them. This
                 // lets the tooltip be reset only when the device under the cursor changes, and not
-                // on every move.
+                // on every move. The kinds the chain below may not reach are cleared, so coming
+                // back to a device from another kind counts as a change.
                 AreaDeviceDXF.BLOCK_LAMP_STRUCT iTempLampStruct = lcdData.currentDXFdevice.SHOWLAMPATTRIBUTES_selectLamp;
                 AreaDeviceDXF.BLOCK_LINE_LAMP_STRUCT iTempLineLampStruct = lcdData.currentDXFdevice.SHOWLAMPATTRIBUTES_selectLineLamp;
                 AreaDeviceDXF.BLOCK_CURTAIN_STRUCT iTempCurtainLampStruct = lcdData.currentDXFdevice.SHOWLAMPATTRIBUTES_selectCurtain;
                 AreaDeviceDXF.BLOCK_FAN_STRUCT iTempFanStruct = lcdData.currentDXFdevice.SHOWLAMPATTRIBUTES_selectFan;
+                lcdData.currentDXFdevice.SHOWLAMPATTRIBUTES_selectLineLamp = new AreaDeviceDXF.BLOCK_LINE_LAMP_STRUCT();
+                lcdData.currentDXFdevice.SHOWLAMPATTRIBUTES_selectCurtain = new AreaDeviceDXF.BLOCK_CURTAIN_STRUCT();
+                lcdData.currentDXFdevice.SHOWLAMPATTRIBUTES_selectFan = new AreaDeviceDXF.BLOCK_FAN_STRUCT();
                 if (isSelectedLamp(e.Location, SHOWLAMPATTRIBUTES, out lcdData.currentDXFdevice.SHOWLAMPATTRIBUTES_selectLamp))
                 {
                     if (iTempLampStruct.location != lcdData.currentDXFdevice.SHOWLAMPATTRIBUTES_selectLamp.location)
@@ -270,7 +274,9 @@ namespace LCD7Editor
                     gr.Dispose();
                     // A separate copy is kept in btCAD because bmp becomes the panel's background
                     // image.
+                    lcdData.currentWMF.btCAD?.Dispose();
                     lcdData.currentWMF.btCAD = new Bitmap(bmp);
+                    panel_CADLay.BackgroundImage?.Dispose();
                     panel_CADLay.BackgroundImage = bmp;
                 }
                 panel_CADLay.Visible = true;
@@ -330,6 +336,7 @@ namespace LCD7Editor
                 Graphics g = Graphics.FromImage(aTempImage);
                 string target1 = lcdData.currentDXFdevice.Devices.BlockLamp[i].type + "\n" + lcdData.currentDXFdevice.Devices.BlockLamp[i].add;
                 SizeF size1 = g.MeasureString(target1, this.Font);
+                g.Dispose(); aTempImage.Dispose();
                 // The label box sits directly above the icon square, its left edge level with the
                 // icon's left edge, and is as tall as the measured two-line text.
                 Point aTempLocationText = new Point(iTempLampLocationPoint.X - rectWidth / 2, iTempLampLocationPoint.Y - rectWidth / 2 - (int)Math.Ceiling(size1.Height));
@@ -365,6 +372,7 @@ namespace LCD7Editor
                 Graphics g = Graphics.FromImage(aTempImage);
                 string target1 = lcdData.currentDXFdevice.Devices.BlockLineLamp[i].type + "\n" + lcdData.currentDXFdevice.Devices.BlockLineLamp[i].add;
                 SizeF size1 = g.MeasureString(target1, this.Font);
+                g.Dispose(); aTempImage.Dispose();
                 Point aTempLocationText = new Point(iTempLampLocationPoint.X - rectWidth / 2, iTempLampLocationPoint.Y - rectWidth / 2 - (int)Math.Ceiling(size1.Height));
                 Point panel_CADLay_DefaultBCADLocation = new Point((panel_CADLay.Width - lcdData.currentWMF.btCAD.Width) / 2, (panel_CADLay.Height - lcdData.currentWMF.btCAD.Height) / 2);
                 if (MouseLoc.X - panel_CADLay_DefaultBCADLocation.X >= iTempLampLocationPoint.X - rectWidth / 2 && MouseLoc.X - panel_CADLay_DefaultBCADLocation.X <= (iTempLampLocationPoint.X + rectWidth / 2) && MouseLoc.Y - panel_CADLay_DefaultBCADLocation.Y >= (iTempLampLocationPoint.Y - rectWidth / 2) && MouseLoc.Y - panel_CADLay_DefaultBCADLocation.Y <= (iTempLampLocationPoint.Y + rectWidth / 2))
@@ -395,6 +403,7 @@ namespace LCD7Editor
                 Graphics g = Graphics.FromImage(aTempImage);
                 string target1 = lcdData.currentDXFdevice.Devices.BlockCurtain[i].type + "\n" + lcdData.currentDXFdevice.Devices.BlockCurtain[i].add;
                 SizeF size1 = g.MeasureString(target1, this.Font);
+                g.Dispose(); aTempImage.Dispose();
                 Point aTempLocationText = new Point(iTempLampLocationPoint.X - rectWidth / 2, iTempLampLocationPoint.Y - rectWidth / 2 - (int)Math.Ceiling(size1.Height));
                 Point panel_CADLay_DefaultBCADLocation = new Point((panel_CADLay.Width - lcdData.currentWMF.btCAD.Width) / 2, (panel_CADLay.Height - lcdData.currentWMF.btCAD.Height) / 2);
                 if (MouseLoc.X - panel_CADLay_DefaultBCADLocation.X >= iTempLampLocationPoint.X - rectWidth / 2 && MouseLoc.X - panel_CADLay_DefaultBCADLocation.X <= (iTempLampLocationPoint.X + rectWidth / 2) && MouseLoc.Y - panel_CADLay_DefaultBCADLocation.Y >= (iTempLampLocationPoint.Y - rectWidth / 2) && MouseLoc.Y - panel_CADLay_DefaultBCADLocation.Y <= (iTempLampLocationPoint.Y + rectWidth / 2))

@@ -39,11 +39,12 @@ namespace LCD7Editor
                     (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - ((decimal)lcdData.currentDXFdevice.Devices.BlockFan[i].location.Y * (decimal)lcdData.currentWMF.imageFiledeletetransSize.Height) / (lcdData.currentWMF.imageScale * py1) - (decimal)lcdData.currentWMF.imageStart.Y, 0, MidpointRounding.ToEven)
                     );
                 // The bitmap is only a surface to measure the label with the form font; it and the
-                // Graphics are made again for every fan in the loop.
+                // Graphics are made again for every fan in the loop and released after measuring.
                 Bitmap bitmap = new Bitmap(100, 100);
                 Graphics g = Graphics.FromImage(bitmap);
                 string str = lcdData.currentDXFdevice.Devices.BlockFan[i].type + "\n" + lcdData.currentDXFdevice.Devices.BlockFan[i].add;
                 SizeF sz = g.MeasureString(str, Font);
+                g.Dispose(); bitmap.Dispose();
                 // The label box starts half a square left of the centre and ends at the top edge
                 // of the square, one measured text height higher.
                 Point pdrawDevice = new Point(p.X - rectWidth / 2, p.Y - rectWidth / 2 - (int)Math.Ceiling(sz.Height));

@@ -40,7 +40,7 @@ namespace LCD7Editor
                 case AreaDeviceDXF.ButtonState.NONE: color = NoneColor; break;
             }
 
-            g.DrawRectangle(new Pen(color, penWidth), Reclist[0]);
+            using (Pen pen = new Pen(color, penWidth)) g.DrawRectangle(pen, Reclist[0]);
 
             for (int i = 1; i < Reclist.Count; i++)
             {
@@ -57,11 +57,11 @@ namespace LCD7Editor
                 }
 
                 if (newButtonGroup.button[i - 1].buttonType == AreaDeviceDXF.ButtonType.Circle)
-                    g.DrawEllipse(new Pen(color, penWidth), Reclist[i]);
+                    using (Pen pen = new Pen(color, penWidth)) g.DrawEllipse(pen, Reclist[i]);
                 else
-                    g.DrawRectangle(new Pen(color, penWidth), Reclist[i]);
+                    using (Pen pen = new Pen(color, penWidth)) g.DrawRectangle(pen, Reclist[i]);
 
-                g.DrawString(text, this.Font, new SolidBrush(color),
+                using (SolidBrush brush = new SolidBrush(color)) g.DrawString(text, this.Font, brush,
                     new RectangleF(Reclist[i].X + (Reclist[i].Width - textsize.Width) / 2,
                     Reclist[i].Y + (Reclist[i].Height - textsize.Height) / 2,
                     textsize.Width, textsize.Height));
@@ -104,7 +104,7 @@ namespace LCD7Editor
                 case AreaDeviceDXF.ButtonState.NONE: color = NoneColor; break;
             }
 
-            g.DrawRectangle(new Pen(color, penWidth), Reclist[0]);
+            using (Pen pen = new Pen(color, penWidth)) g.DrawRectangle(pen, Reclist[0]);
 
             for (int i = 1; i < Reclist.Count; i++)
             {
@@ -117,9 +117,9 @@ namespace LCD7Editor
                 }
 
                 if (newButtonGroup.button[i - 1].buttonType == AreaDeviceDXF.ButtonType.Circle)
-                    g.FillEllipse(new SolidBrush(color), Reclist[i]);
+                    using (SolidBrush brush = new SolidBrush(color)) g.FillEllipse(brush, Reclist[i]);
                 else
-                    g.FillRectangle(new SolidBrush(color), Reclist[i]);
+                    using (SolidBrush brush = new SolidBrush(color)) g.FillRectangle(brush, Reclist[i]);
             }
             g.Save();
             g.Dispose();
@@ -141,7 +141,8 @@ namespace LCD7Editor
             f.Alignment = StringAlignment.Near;
             f.LineAlignment = StringAlignment.Near;
 
-            return g.MeasureString(text, new Font(ft.FontFamily, Fontheight, ft.Style, ft.Unit), new PointF(0, 0), f).ToSize();
+            using (canvus) using (g) using (f) using (Font font = new Font(ft.FontFamily, Fontheight, ft.Style, ft.Unit))
+                return g.MeasureString(text, font, new PointF(0, 0), f).ToSize();
 
         }
 
@@ -445,13 +446,13 @@ namespace LCD7Editor
         private void splitContainer2_SizeChanged(object sender, EventArgs e)
         {
             splitContainer2.SplitterDistance = (splitContainer2.Height - 228 < splitContainer2.Panel1MinSize) ? splitContainer2.Panel1MinSize :
-                (splitContainer2.Height - 228 > splitContainer2.Height - splitContainer2.Panel2MinSize) ? splitContainer2.Width - splitContainer2.Panel2MinSize : splitContainer2.Height - 228;
+                (splitContainer2.Height - 228 > splitContainer2.Height - splitContainer2.Panel2MinSize) ? splitContainer2.Height - splitContainer2.Panel2MinSize : splitContainer2.Height - 228;
 
             splitContainer3.SplitterDistance = (splitContainer3.Width - 99 < splitContainer3.Panel1MinSize) ? splitContainer3.Panel1MinSize :
                 (splitContainer3.Width - 99 > splitContainer3.Width - splitContainer3.Panel2MinSize) ? splitContainer3.Width - splitContainer3.Panel2MinSize : splitContainer3.Width - 99;
 
-            splitContainer5.SplitterDistance = (189 < splitContainer3.Panel1MinSize) ? splitContainer3.Panel1MinSize :
-                (189 > splitContainer3.Width - splitContainer3.Panel2MinSize) ? splitContainer3.Width - splitContainer3.Panel2MinSize : 189;
+            splitContainer5.SplitterDistance = (189 < splitContainer5.Panel1MinSize) ? splitContainer5.Panel1MinSize :
+                (189 > splitContainer5.Width - splitContainer5.Panel2MinSize) ? splitContainer5.Width - splitContainer5.Panel2MinSize : 189;
 
             // The splitter is set to half the remaining width, clamped between the two panels'
             // minimum sizes.
@@ -615,6 +616,7 @@ namespace LCD7Editor
             if (lcdData.changeArea(button_temp.Name))
             {
                 SetAreaButtonSelectColor(button_temp.Name);
+                panel_CADLay.BackgroundImage?.Dispose();
                 panel_CADLay.BackgroundImage = lcdData.treeArea[lcdData.currentKey].WMFmes.btCAD == null ? null : new Bitmap(lcdData.treeArea[lcdData.currentKey].WMFmes.btCAD);
                 buildDGVdevices();
                 buildDGVscenes();
