@@ -80,10 +80,10 @@ namespace LCD7Editor
 
 
                 centerbloc.X = (int)((decimal)(lcdData.currentDXFdevice.Devices.BlockCurtain[j].location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X);
-                centerbloc.Y = (int)((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.Devices.BlockCurtain[j].location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y);
+                centerbloc.Y = (int)((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.Devices.BlockCurtain[j].location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y);
 
-                // The curtain size in CAD units is scaled to pixels with the horizontal factor.
-                Size currentsize = new Size((int)((decimal)lcdData.currentDXFdevice.Devices.BlockCurtain[j].size.Width * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD)), (int)((decimal)lcdData.currentDXFdevice.Devices.BlockCurtain[j].size.Height * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD)));
+                // The curtain size in CAD units is scaled to pixels with each axis's own factor.
+                Size currentsize = new Size((int)((decimal)lcdData.currentDXFdevice.Devices.BlockCurtain[j].size.Width * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD)), (int)((decimal)lcdData.currentDXFdevice.Devices.BlockCurtain[j].size.Height * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD)));
 
                 Byte tmplevel = lcdData.currentDXFdevice.Devices.BlockCurtain[j].level;
                 // The level is passed so the curtain can show how far it is drawn.

@@ -364,5 +364,38 @@ namespace LCD7Editor.Tests
             Assert.Equal(AreaDeviceDXF.LampState.on, Lcd.currentDXFdevice.Devices.BlockCurtain[0].state);
             Call(main, "RefressLamp");
         }
+
+        [Fact]
+        public void ACurtainAndItsSelectionBoxAreDrawnWhereItsBlockLies()
+        {
+            // The DXF extents twice as wide as the drawing, so each axis has its own factor.
+            string wide = Path.Combine(Path.GetTempPath(), "areaplan_wide.dxf");
+            File.WriteAllText(wide, File.ReadAllText(Path.Combine(Data, "plan.dxf")).Replace("20000.0", "40000.0"));
+            CreateArea("A", wide);
+            AreaDeviceDXF.BLOCK_CURTAIN_STRUCT c = Lcd.currentDXFdevice.Devices.BlockCurtain[0];
+            DrawWMF w = Lcd.currentWMF;
+            PointF block = Lcd.currentDXFdevice.Devices.BlockSize.location;
+            Point top = Plan.PointToScreen(OnPlan(c.location));
+            int x = top.X + (int)(c.size.Width * w.imageFiledeletetransSize.Width / (block.X * (float)w.imageScale)) / 4;
+            int height = (int)(c.size.Height * w.imageFiledeletetransSize.Height / (block.Y * (float)w.imageScale));
+            Func<int, Color> at = y =>
+            {
+                using (Bitmap shot = new Bitmap(1, 1))
+                using (Graphics g = Graphics.FromImage(shot))
+                {
+                    g.CopyFromScreen(x, y, 0, 0, shot.Size);
+                    return shot.GetPixel(0, 0);
+                }
+            };
+
+            // No device answers, so the curtain is lost: a blue box on the plan.
+            Call(main, "ResetLampState", new object[] { new int[0, 4] });
+            Call(main, "RefressLamp");
+            Assert.Equal(Color.Blue.ToArgb(), at(top.Y).ToArgb());
+            Assert.Equal(Color.Blue.ToArgb(), at(top.Y + height).ToArgb());
+            // The red selection box is 10 px outside it.
+            Mouse("panel_CADLay_MouseClick", OnPlan(c.location));
+            Assert.Equal(Color.Red.ToArgb(), at(top.Y + height + 10).ToArgb());
+        }
     }
 }
