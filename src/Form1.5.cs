@@ -53,7 +53,8 @@ namespace LCD7Editor
                 G.DrawImage(tB, new Point(centerbloc.X - tB.Width / 2, centerbloc.Y - tB.Height / 2));
                 // The name goes just below the icon. Its pixel font size is a third of the icon
                 // height, but never under 12.
-                G.DrawString(lcdData.currentDXFdevice.Devices.BlockButtonGroup[j].name, new Font(this.Font.FontFamily, Math.Max(tB.Height / (float)3.0, 12), FontStyle.Bold, GraphicsUnit.Pixel), Brushes.Orange, new Point(centerbloc.X - tB.Width / 2, centerbloc.Y + tB.Height / 2));
+                using (Font groupFont = new Font(this.Font.FontFamily, Math.Max(tB.Height / (float)3.0, 12), FontStyle.Bold, GraphicsUnit.Pixel))
+                    G.DrawString(lcdData.currentDXFdevice.Devices.BlockButtonGroup[j].name, groupFont, Brushes.Orange, new Point(centerbloc.X - tB.Width / 2, centerbloc.Y + tB.Height / 2));
                 //图片和中心重叠
             }
             //绘制风扇
@@ -104,7 +105,7 @@ namespace LCD7Editor
                     textloc = new Point(tmpbloc.X, tmpbloc.Y - (int)Math.Ceiling(tsizef.Height) - 2);
                     // A white box behind the text keeps the orange label readable over the
                     // drawing.
-                    G.FillRectangle(new SolidBrush(colorWhite), new RectangleF(textloc, tsizef));
+                    using (SolidBrush labelBrush = new SolidBrush(colorWhite)) G.FillRectangle(labelBrush, new RectangleF(textloc, tsizef));
                     G.DrawString(tstr, this.Font, Brushes.Orange, textloc);
                 }
             }
@@ -142,7 +143,7 @@ namespace LCD7Editor
                                 lcdData.currentDXFdevice.Devices.BlockLineLamp[j].state);
                     SizeF tsizef = G.MeasureString(tstr, this.Font);
                     textloc = new Point(tmpbloc.X, tmpbloc.Y - (int)Math.Ceiling(tsizef.Height) - 2);
-                    G.FillRectangle(new SolidBrush(colorWhite), new RectangleF(textloc, tsizef));
+                    using (SolidBrush labelBrush = new SolidBrush(colorWhite)) G.FillRectangle(labelBrush, new RectangleF(textloc, tsizef));
                     G.DrawString(tstr, this.Font, Brushes.Orange, textloc);
                 }
             }
@@ -169,7 +170,7 @@ namespace LCD7Editor
                     // Lamp labels are shifted left and up by half of rectWidth so they clear the
                     // lamp glyph.
                     textloc = new Point(tmpbloc.X - rectWidth / 2, tmpbloc.Y - rectWidth / 2 - (int)Math.Ceiling(tsizef.Height) - 2);
-                    G.FillRectangle(new SolidBrush(colorWhite), new RectangleF(textloc, tsizef));
+                    using (SolidBrush labelBrush = new SolidBrush(colorWhite)) G.FillRectangle(labelBrush, new RectangleF(textloc, tsizef));
                     G.DrawString(tstr, this.Font, Brushes.Orange, textloc);
                 }
             }
@@ -243,7 +244,7 @@ namespace LCD7Editor
             G.Dispose();
             // The composite is drawn in one call, centred in the panel, to avoid visible partial
             // drawing.
-            panel_CADLay.CreateGraphics().DrawImage(sss, (panel_CADLay.Width - dxResult.Width) / 2, (panel_CADLay.Height - dxResult.Height) / 2);
+            using (Graphics panelGraphics = panel_CADLay.CreateGraphics()) panelGraphics.DrawImage(sss, (panel_CADLay.Width - dxResult.Width) / 2, (panel_CADLay.Height - dxResult.Height) / 2);
             //现实图像
             dxResult.Dispose();
             sss.Dispose();
@@ -290,10 +291,10 @@ buttonSize
             decimal trans = 0;
             // The smaller of the two image-to-panel ratios is chosen, so the axis that fits the
             // panel sets the icon size.
-            if (lcdData.currentWMF.imageFiledeletetransSize.Width / panel_CADLay.Width > lcdData.currentWMF.imageFiledeletetransSize.Height / panel_CADLay.Height)
-                trans = (lcdData.currentWMF.imageFiledeletetransSize.Height / panel_CADLay.Height);
+            if ((decimal)lcdData.currentWMF.imageFiledeletetransSize.Width / panel_CADLay.Width > (decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / panel_CADLay.Height)
+                trans = ((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / panel_CADLay.Height);
             else
-                trans = (lcdData.currentWMF.imageFiledeletetransSize.Width / panel_CADLay.Width);
+                trans = ((decimal)lcdData.currentWMF.imageFiledeletetransSize.Width / panel_CADLay.Width);
             // The ratio divided by imageScale picks an icon tier from 1 to 5. Tier 1 is used only
             // when the ratio is at most 1 and the panel is under 650 px on a side. A ratio of 3
             // gives tier 3, and anything above 8 gives tier 5.
@@ -343,18 +344,21 @@ buttonSize
                     tmpstr = "CircleError_" + tmpstr;
                     Bitmap imgtemp = (Bitmap)LCD7Editor.Properties.Resources.ResourceManager.GetObject(tmpstr);
                     g.DrawImage(imgtemp, loc.X - imgtemp.Width / 2, loc.Y - imgtemp.Height / 2, imgtemp.Width, imgtemp.Height);
+                    imgtemp.Dispose();
                     break;
                 case AreaDeviceDXF.LampState.off:
                     //关闭状态
                     tmpstr = "CircleOff_" + tmpstr;
                     imgtemp = (Bitmap)LCD7Editor.Properties.Resources.ResourceManager.GetObject(tmpstr);
                     g.DrawImage(imgtemp, loc.X - imgtemp.Width / 2, loc.Y - imgtemp.Height / 2, imgtemp.Width, imgtemp.Height);
+                    imgtemp.Dispose();
                     break;
                 case AreaDeviceDXF.LampState.lost:
                     //丢失状态
                     tmpstr = "CircleLost_" + tmpstr;
                     imgtemp = (Bitmap)LCD7Editor.Properties.Resources.ResourceManager.GetObject(tmpstr);
                     g.DrawImage(imgtemp, loc.X - imgtemp.Width / 2, loc.Y - imgtemp.Height / 2, imgtemp.Width, imgtemp.Height);
+                    imgtemp.Dispose();
                     break;
                 case AreaDeviceDXF.LampState.on:
                     //亮度的信息，不同的灯具不同的颜色
@@ -388,17 +392,20 @@ buttonSize
                     blueBrush.SurroundColors = new Color[] { Color.FromArgb(0, result.R, result.G, result.B), };
 
                     g.FillPath(blueBrush, gpath);
+                    blueBrush.Dispose();
+                    gpath.Dispose();
 
                     // The icon is rescaled to the inner rectangle so its pixels can be sampled at
                     // that size.
-                    imgtemp = new Bitmap(imgtemp, rectin.Size);
+                    using (Bitmap icon = imgtemp) imgtemp = new Bitmap(icon, rectin.Size);
                     // Each pass draws a 2 px ring one pixel further in. Its alpha is read from the
                     // icon's middle row at column i, so the icon's edge fade is copied onto the
                     // glow colour. The loop stops at half the smaller side.
                     for (int i = 0; i < rectin.Width / 2 && i < rectin.Height / 2; i++)
                     {
-                        g.DrawEllipse(new Pen(Color.FromArgb(imgtemp.GetPixel(i, rectin.Height / 2).A, result.R, result.G, result.B), 2), new Rectangle(new Point(loc.X - rectin.Width / 2 + i, loc.Y - rectin.Height / 2 + i), new Size(rectin.Width - 2 * i, rectin.Height - 2 * i)));
+                        using (Pen ring = new Pen(Color.FromArgb(imgtemp.GetPixel(i, rectin.Height / 2).A, result.R, result.G, result.B), 2)) g.DrawEllipse(ring, new Rectangle(new Point(loc.X - rectin.Width / 2 + i, loc.Y - rectin.Height / 2 + i), new Size(rectin.Width - 2 * i, rectin.Height - 2 * i)));
                     }
+                    imgtemp.Dispose();
                     break;
                 default:
                     break;
@@ -436,18 +443,21 @@ buttonSize
                     tmpstr = "CircleError_" + tmpstr;
                     Bitmap imgtemp = (Bitmap)LCD7Editor.Properties.Resources.ResourceManager.GetObject(tmpstr);
                     g.DrawImage(imgtemp, loc.X - imgtemp.Width / 2, loc.Y - imgtemp.Height / 2, imgtemp.Width, imgtemp.Height);
+                    imgtemp.Dispose();
                     break;
                 case AreaDeviceDXF.LampState.off:
                     //关闭状态
                     tmpstr = "CircleOff_" + tmpstr;
                     imgtemp = (Bitmap)LCD7Editor.Properties.Resources.ResourceManager.GetObject(tmpstr);
                     g.DrawImage(imgtemp, loc.X - imgtemp.Width / 2, loc.Y - imgtemp.Height / 2, imgtemp.Width, imgtemp.Height);
+                    imgtemp.Dispose();
                     break;
                 case AreaDeviceDXF.LampState.lost:
                     //丢失状态
                     tmpstr = "CircleLost_" + tmpstr;
                     imgtemp = (Bitmap)LCD7Editor.Properties.Resources.ResourceManager.GetObject(tmpstr);
                     g.DrawImage(imgtemp, loc.X - imgtemp.Width / 2, loc.Y - imgtemp.Height / 2, imgtemp.Width, imgtemp.Height);
+                    imgtemp.Dispose();
                     break;
                 case AreaDeviceDXF.LampState.on:
 
@@ -457,6 +467,7 @@ buttonSize
 
                     // A fan that is on shows only the icon, with no brightness glow.
                     g.DrawImage(imgtemp, loc.X - imgtemp.Width / 2, loc.Y - imgtemp.Height / 2, imgtemp.Width, imgtemp.Height);
+                    imgtemp.Dispose();
 
                     break;
                 default:

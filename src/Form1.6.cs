@@ -22,32 +22,36 @@ namespace LCD7Editor
             {
                 case LampState.error:
                     //Lamp failure
-                    g.DrawRectangle(new Pen(Color.Red, 3), r);
-                    g.DrawLine(new Pen(Color.Red, 2), new Point(r.X, r.Y + r.Height / 2), new Point(r.X + r.Width, r.Y + r.Height / 2));
+                    using (Pen pen = new Pen(Color.Red, 3)) g.DrawRectangle(pen, r);
+                    using (Pen pen = new Pen(Color.Red, 2)) g.DrawLine(pen, new Point(r.X, r.Y + r.Height / 2), new Point(r.X + r.Width, r.Y + r.Height / 2));
                     var sf1 = new StringFormat();
                     sf1.Alignment = StringAlignment.Center;
                     sf1.LineAlignment = StringAlignment.Center;
                     Font font1 = new Font(this.Font.FontFamily, r.Height - 2, FontStyle.Bold, GraphicsUnit.Pixel);
-                    g.DrawString("×", font1, Brushes.Red, r.X + r.Width / 2, r.Y + 1, sf1);
+                    g.DrawString("×", font1, Brushes.Red, r.X + r.Width / 2, r.Y + r.Height / 2, sf1);
+                    font1.Dispose();
+                    sf1.Dispose();
                     break;
                 case LampState.off:
                     //Lamp off状态
-                    g.DrawRectangle(new Pen(Color.White, 3), r);
-                    g.DrawLine(new Pen(Color.White, 2), new Point(r.X, r.Y + r.Height / 2), new Point(r.X + r.Width, r.Y + r.Height / 2));
+                    using (Pen pen = new Pen(Color.White, 3)) g.DrawRectangle(pen, r);
+                    using (Pen pen = new Pen(Color.White, 2)) g.DrawLine(pen, new Point(r.X, r.Y + r.Height / 2), new Point(r.X + r.Width, r.Y + r.Height / 2));
                     break;
                 case LampState.lost:
                     //Lamp Lost状态
-                    g.DrawRectangle(new Pen(Color.Blue, 3), r);
-                    g.DrawLine(new Pen(Color.Blue, 2), new Point(r.X, r.Y + r.Height / 2), new Point(r.X + r.Width, r.Y + r.Height / 2));
+                    using (Pen pen = new Pen(Color.Blue, 3)) g.DrawRectangle(pen, r);
+                    using (Pen pen = new Pen(Color.Blue, 2)) g.DrawLine(pen, new Point(r.X, r.Y + r.Height / 2), new Point(r.X + r.Width, r.Y + r.Height / 2));
                     var sf2 = new StringFormat();
                     sf2.Alignment = StringAlignment.Center;
                     sf2.LineAlignment = StringAlignment.Center;
                     Font font2 = new Font(this.Font.FontFamily, r.Height - 2, FontStyle.Bold, GraphicsUnit.Pixel);
                     g.DrawString("!", font2, Brushes.Blue, r.X + r.Width / 2, r.Y + r.Height / 2, sf2);
+                    font2.Dispose();
+                    sf2.Dispose();
                     break;
                 case LampState.on:
                     //tick状态
-                    g.DrawRectangle(new Pen(Color.White, 3), r);
+                    using (Pen pen = new Pen(Color.White, 3)) g.DrawRectangle(pen, r);
                     // One point every 5 px across the opened part, and at least the first and last.
                     // Example: width 50 at level 254 gives 50*254/254/5+1 = 11 points; at level 127
                     // it gives 25/5+1 = 6; at level 5 it gives 2.
@@ -60,10 +64,10 @@ namespace LCD7Editor
                     // (odd i), 5 px apart, so the curve zigzags like folds.
                     for (int i = 1; i < pta.Length - 1; i++)
                         pta[i] = new Point(r.X + i * 5, ((i + 1) % 2) * r.Height + r.Y);
-                    g.DrawCurve(new Pen(Color.White, 2), pta);
+                    using (Pen pen = new Pen(Color.White, 2)) g.DrawCurve(pen, pta);
                     // The flat mid line covers the rest of the width, from the end of the folds to
                     // the right edge.
-                    g.DrawLine(new Pen(Color.White, 2), pta[pta.Length - 1], new Point(r.X + r.Width, r.Y + r.Height / 2));
+                    using (Pen pen = new Pen(Color.White, 2)) g.DrawLine(pen, pta[pta.Length - 1], new Point(r.X + r.Width, r.Y + r.Height / 2));
                     break;
             } 
         }
@@ -144,6 +148,7 @@ namespace LCD7Editor
                         innerWidth = 2 * lampImageSize * level / 254 + 2 * lampImageSize;
                         Rectangle innerrect = new Rectangle(0, 0, innerWidth * 2, innerWidth * 2);
                         rectan = new Rectangle(0, 0, width * 2, width * 2);
+                        gp.Dispose(); pb.Dispose(); b.Dispose();
                         gp = new System.Drawing.Drawing2D.GraphicsPath();
                         // Two ellipses in one path. The gradient runs from the centre colour at
                         // alpha 150 out to the same colour at alpha 0 on the outer edge.
@@ -173,8 +178,8 @@ namespace LCD7Editor
                             // colour sampled from the bitmap's middle row at x=j. Semi-transparent
                             // samples therefore blend with the background, not with the wider pass
                             // beneath.
-                            g.DrawLines(new Pen(panel_CADLay.BackColor, b.Width / 2 - j), loc);
-                            g.DrawLines(new Pen(b.GetPixel(j, b.Height / 2), b.Width / 2 - j), loc);
+                            using (Pen pen = new Pen(panel_CADLay.BackColor, b.Width / 2 - j)) g.DrawLines(pen, loc);
+                            using (Pen pen = new Pen(b.GetPixel(j, b.Height / 2), b.Width / 2 - j)) g.DrawLines(pen, loc);
                         }
                         // A solid core in the lamp colour is drawn last so the line stays visible
                         // over the glow.
@@ -182,7 +187,7 @@ namespace LCD7Editor
                         g.DrawLines(new Pen(Color.FromArgb(255, loccolor.R, loccolor.G, loccolor.B), 2), loc);
                         break;
                 }
-              
+                gp.Dispose(); pb.Dispose(); b.Dispose();
             }
         }
 
@@ -447,7 +452,7 @@ namespace LCD7Editor
             // The index is taken before the dialog so it can be shown there. It then becomes the
             // key suffix for the list item and its image.
             int lastname = getAddButtonNameIndex(true);
-            var AddBtn = new Form_AddButton(lastname);
+            using (var AddBtn = new Form_AddButton(lastname))
             if (AddBtn.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
 
