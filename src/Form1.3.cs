@@ -39,11 +39,12 @@ namespace LCD7Editor
                     (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - ((decimal)lcdData.currentDXFdevice.Devices.BlockFan[i].location.Y * (decimal)lcdData.currentWMF.imageFiledeletetransSize.Height) / (lcdData.currentWMF.imageScale * py1) - (decimal)lcdData.currentWMF.imageStart.Y, 0, MidpointRounding.ToEven)
                     );
                 // The bitmap is only a surface to measure the label with the form font; it and the
-                // Graphics are made again for every fan in the loop.
+                // Graphics are made again for every fan in the loop and released after measuring.
                 Bitmap bitmap = new Bitmap(100, 100);
                 Graphics g = Graphics.FromImage(bitmap);
                 string str = lcdData.currentDXFdevice.Devices.BlockFan[i].type + "\n" + lcdData.currentDXFdevice.Devices.BlockFan[i].add;
                 SizeF sz = g.MeasureString(str, Font);
+                g.Dispose(); bitmap.Dispose();
                 // The label box starts half a square left of the centre and ends at the top edge
                 // of the square, one measured text height higher.
                 Point pdrawDevice = new Point(p.X - rectWidth / 2, p.Y - rectWidth / 2 - (int)Math.Ceiling(sz.Height));
@@ -552,23 +553,23 @@ namespace LCD7Editor
                 for (int j = 0; j < lcdData.currentDXFdevice.Devices.BlockLamp.Count; j++)
                 {
                     // The address text must be a number once "A" is removed; an empty or other
-                    // text makes int.Parse throw. Addresses outside 0 to 63 are never matched.
-                    if (int.Parse(lcdData.currentDXFdevice.Devices.BlockLamp[j].add.Replace("A", string.Empty).Trim()) == i)
+                    // text is skipped. Addresses outside 0 to 63 are never matched.
+                    if (int.TryParse(lcdData.currentDXFdevice.Devices.BlockLamp[j].add.Replace("A", string.Empty).Trim(), out int add) && add == i)
                         names[i] = names[i].Length > 0 ? names[i] + ";" + lcdData.currentDXFdevice.Devices.BlockLamp[j].type : lcdData.currentDXFdevice.Devices.BlockLamp[j].type;
                 }
                 for (int j = 0; j < lcdData.currentDXFdevice.Devices.BlockLineLamp.Count; j++)
                 {
-                    if (int.Parse(lcdData.currentDXFdevice.Devices.BlockLineLamp[j].add.Replace("A", string.Empty).Trim()) == i)
+                    if (int.TryParse(lcdData.currentDXFdevice.Devices.BlockLineLamp[j].add.Replace("A", string.Empty).Trim(), out int add) && add == i)
                         names[i] = names[i].Length > 0 ? names[i] + ";" + lcdData.currentDXFdevice.Devices.BlockLineLamp[j].type : lcdData.currentDXFdevice.Devices.BlockLineLamp[j].type;
                 }
                 for (int j = 0; j < lcdData.currentDXFdevice.Devices.BlockCurtain.Count; j++)
                 {
-                    if (int.Parse(lcdData.currentDXFdevice.Devices.BlockCurtain[j].add.Replace("A", string.Empty).Trim()) == i)
+                    if (int.TryParse(lcdData.currentDXFdevice.Devices.BlockCurtain[j].add.Replace("A", string.Empty).Trim(), out int add) && add == i)
                         names[i] = names[i].Length > 0 ? names[i] + ";" + lcdData.currentDXFdevice.Devices.BlockCurtain[j].type : lcdData.currentDXFdevice.Devices.BlockCurtain[j].type;
                 }
                 for (int j = 0; j < lcdData.currentDXFdevice.Devices.BlockFan.Count; j++)
                 {
-                    if (int.Parse(lcdData.currentDXFdevice.Devices.BlockFan[j].add.Replace("A", string.Empty).Trim()) == i)
+                    if (int.TryParse(lcdData.currentDXFdevice.Devices.BlockFan[j].add.Replace("A", string.Empty).Trim(), out int add) && add == i)
                         names[i] = names[i].Length > 0 ? names[i] + ";" + lcdData.currentDXFdevice.Devices.BlockFan[j].type : lcdData.currentDXFdevice.Devices.BlockFan[j].type;
                 }
             }
