@@ -73,14 +73,15 @@ namespace LCD7Editor
             // localised form.
             initalUiText();
 
+            // initalUI selects index 0, which overwrites NameList, so the stored name is kept first.
+            // A stored palette name that is not in the file leaves the first palette shown and
+            // NameList set to it.
+            string nameList = colorValue.NameList;
             LoadColorList();
             initalUI();
-            // Runs after initalUI has selected index 0, so a stored palette name that is not in
-            // the file leaves the first palette shown while NameList is overwritten by that
-            // selection.
-            if (cBox_ColorList.Items.Contains(colorValue.NameList))
+            if (cBox_ColorList.Items.Contains(nameList))
             {
-                cBox_ColorList.SelectedItem = colorValue.NameList;
+                cBox_ColorList.SelectedItem = nameList;
                 // The stored swatch is highlighted only when its RGB still matches the confirmed
                 // value; after a custom colour from the dialog no swatch is marked. Alpha is
                 // ignored in this test because the slider may have changed it.

@@ -607,13 +607,13 @@ namespace LCD7Editor
                     string str = od.FileName.Substring(od.FileName.LastIndexOf(".") + 1, od.FileName.Length - od.FileName.LastIndexOf(".") - 1);
                     if (str.Equals("dali"))
                     {
-                        BinaryFormatter bf = new BinaryFormatter();
+                        BinaryFormatter bf = new BinaryFormatter() { Binder = new BusProjectBinder() };
                         System.IO.Stream stream = od.OpenFile();
                         mykeeyBusProject = (DaliParameter)bf.Deserialize(stream);
                         stream.Close();
 
                     }
-                    else if (str.Equals("Dali"))
+                    else if (str.Equals("Dali", StringComparison.OrdinalIgnoreCase))
                     {
                         OpenJson(mykeeyBusProject, od.FileName);
                     }
@@ -629,6 +629,24 @@ namespace LCD7Editor
             }
 
             #endregion
+        }
+
+        /// <summary>
+        /// A binary bus project holds a DaliParameter: its nested structs, arrays of them and the
+        /// MC_panel dictionary. Any other type in the file is refused before it is built.
+        /// </summary>
+        private class BusProjectBinder : SerializationBinder
+        {
+            private static readonly Type[] busTypes = typeof(DaliParameter).GetNestedTypes().SelectMany(t => new[] { t, t.MakeArrayType() }).Concat(new[] {
+                typeof(DaliParameter), typeof(Dictionary<string, List<int>>), typeof(KeyValuePair<string, List<int>>), typeof(KeyValuePair<string, List<int>>[]),
+                typeof(List<int>), EqualityComparer<string>.Default.GetType() }).ToArray();
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = busTypes.FirstOrDefault(t => t.FullName == typeName);
+                if (type == null) throw new SerializationException("Not a bus project type: " + typeName);
+                return type;
+            }
         }
 
         #region 打开keeyBus工程和打开LCDpro工程

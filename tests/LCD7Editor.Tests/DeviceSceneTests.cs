@@ -288,5 +288,19 @@ namespace LCD7Editor.Tests
             Assert.True(Class_Gateway.RemoveGateway(gateway, out message));
             Assert.Empty(Class_Gateway.gateway);
         }
+
+        [Fact]
+        public void ColorDialogOpensOnTheStoredPalette()
+        {
+            using (var form = new Form_IconColor(new Form_IconColor.color_struct { NameList = "Light" }))
+            using (new DialogAnswerer(f => DialogResult.OK))
+            {
+                // the palettes beside the program; the test host's StartupPath is elsewhere
+                typeof(Form_IconColor).GetField("colorFilePath", Any).SetValue(form, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Icon_Templates", "ColorFileList.JSON"));
+                form.Show();
+                Assert.Equal("Light", Field<ComboBox>(form, "cBox_ColorList").SelectedItem);
+                Assert.Equal("Light", form.colorValue.NameList);
+            }
+        }
     }
 }

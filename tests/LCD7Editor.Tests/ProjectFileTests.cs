@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization.Json;
 using System.Windows.Forms;
 using LCD7Editor;
@@ -124,10 +126,13 @@ namespace LCD7Editor.Tests
         [Theory]
         [InlineData("bus-example.Dali", "Example bus project", 3, 10, 250, 128)]
         [InlineData("bus-binary.dali", "Binary bus project", 4, 20, 240, 255)]
-        public void BusProjectImportFillsTheGearsLevelsGroupsAndScenes(string file, string project, int address, int min, int max, int scene1)
+        [InlineData("bus-example.DALI", "Example bus project", 3, 10, 250, 128, "bus-example.Dali")]
+        public void BusProjectImportFillsTheGearsLevelsGroupsAndScenes(string file, string project, int address, int min, int max, int scene1, string copyOf = null)
         {
             var data = new LCDData();
-            using (new DialogAnswerer(f => Choose(f, Data(file))))
+            string path = Data(file);
+            if (copyOf != null) File.Copy(Data(copyOf), path = Path.Combine(Directory.CreateDirectory(TempFile("")).FullName, file));
+            using (new DialogAnswerer(f => Choose(f, path)))
             {
                 data.OpenTalnolixBusProject();
             }
@@ -138,6 +143,27 @@ namespace LCD7Editor.Tests
             Assert.Equal(new[] { min, max, scene1 }, new int[] { gear.MIN_LEVEL, gear.MAX_LEVEL, gear.Scene_VALUE_1 });
             Assert.Equal(address == 3, gear.GROUP_VALUE_2);
             Assert.Equal(address == 4, gear.GROUP_VALUE_3);
+        }
+
+        [Serializable]
+        public class NotABusProject
+        {
+            public static bool Built;
+            [OnDeserialized] private void Done(StreamingContext context) { Built = true; }
+        }
+
+        [Fact]
+        public void BinaryImportBuildsNothingButTheBusProject()
+        {
+            string file = TempFile(".dali");
+            using (var stream = File.Create(file)) new BinaryFormatter().Serialize(stream, new NotABusProject());
+            using (var answerer = new DialogAnswerer(f => Choose(f, file)))
+            {
+                new LCDData().OpenTalnolixBusProject();
+                Assert.Contains(answerer.Texts, t => t == "工程文件版本不符" || t == "Version of project file does not match");
+            }
+            File.Delete(file);
+            Assert.False(NotABusProject.Built);
         }
 
         [Fact]
