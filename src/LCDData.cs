@@ -253,6 +253,7 @@ namespace LCD7Editor
                 {
                     if (wmf.LoadWMF(wmfbyteArr))
                     {
+                        wmfbmp.Dispose();
                         wmfbmp = wmf.WMF2Image(new Size(wmfwidth, wmfheight));
                         if (adx.LoadDeviceFormDXF(tempPath))
                         {
@@ -276,6 +277,7 @@ namespace LCD7Editor
                     else errstr = "Lack of vector graphics or DXF files.";
                 }
             }
+            wmfbmp?.Dispose();
 
             pro.DeviceDXF = adx;
             pro.WMFmes = wmf;
@@ -454,11 +456,11 @@ namespace LCD7Editor
 
                     gateway = new Dictionary<int, Class_Gateway.Gateway_Struct>(Class_Gateway.gateway);
 
-                    FileStream fs = new FileStream(sf.FileName, System.IO.FileMode.Create);
                     DataContractJsonSerializer json = new DataContractJsonSerializer(typeof(LCDData));
                     MemoryStream msjson = new MemoryStream();
                     json.WriteObject(msjson, this);
                     msjson.Position = 0;
+                    FileStream fs = new FileStream(sf.FileName, System.IO.FileMode.Create);
                     msjson.WriteTo(fs);
                     msjson.Close();
                     fs.Close();
@@ -514,11 +516,11 @@ namespace LCD7Editor
 
                 gateway = new Dictionary<int, Class_Gateway.Gateway_Struct>(Class_Gateway.gateway);
 
-                FileStream fs = new FileStream(saveFilePath, System.IO.FileMode.Create);
                 DataContractJsonSerializer json = new DataContractJsonSerializer(typeof(LCDData));
                 MemoryStream msjson = new MemoryStream();
                 json.WriteObject(msjson, this);
                 msjson.Position = 0;
+                FileStream fs = new FileStream(saveFilePath, System.IO.FileMode.Create);
                 msjson.WriteTo(fs);
                 msjson.Close();
                 fs.Close();
@@ -608,14 +610,13 @@ namespace LCD7Editor
                     if (str.Equals("dali"))
                     {
                         BinaryFormatter bf = new BinaryFormatter() { Binder = new BusProjectBinder() };
-                        System.IO.Stream stream = od.OpenFile();
-                        mykeeyBusProject = (DaliParameter)bf.Deserialize(stream);
-                        stream.Close();
+                        using (System.IO.Stream stream = od.OpenFile())
+                            mykeeyBusProject = (DaliParameter)bf.Deserialize(stream);
 
                     }
                     else if (str.Equals("Dali", StringComparison.OrdinalIgnoreCase))
                     {
-                        OpenJson(mykeeyBusProject, od.FileName);
+                        if (!OpenJson(mykeeyBusProject, od.FileName)) return;
                     }
                     talnolix_bus_filename = Path.GetFileName(od.FileName);
                     if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese) Form_MessageBox.Show("导入成功");
@@ -651,12 +652,12 @@ namespace LCD7Editor
 
         #region 打开keeyBus工程和打开LCDpro工程
 
-        private  void OpenJson(DaliParameter daliClass, string Path)
+        private  bool OpenJson(DaliParameter daliClass, string Path)
         {
             try
             {
-                System.IO.StreamReader ss = new System.IO.StreamReader(Path, System.Text.Encoding.UTF8);
                 string line;
+                using (System.IO.StreamReader ss = new System.IO.StreamReader(Path, System.Text.Encoding.UTF8))
                 while ((line = ss.ReadLine()) != null)
                 {
                     string strtmp = line;
@@ -704,11 +705,12 @@ namespace LCD7Editor
                         }
                     }
                 }
-                ss.Close();
+                return true;
             }
             catch (Exception ex)
             {
                 Form_MessageBox.Show(ex.ToString());
+                return false;
             }
         }
 
