@@ -813,7 +813,8 @@ namespace LCD7Editor
 
             // Integer division drops the fraction. For example, a 75×100 icon becomes 37×50. A
             // zero-height image would throw DivideByZeroException here.
-            icon = new Bitmap(icon, new Size(icon.Width * iconSize / icon.Height, iconSize));
+            using (Bitmap original = icon)
+                icon = new Bitmap(original, new Size(original.Width * iconSize / original.Height, iconSize));
             Bitmap templateBmp = new Bitmap(icon.Width, icon.Height);
 
             Graphics g = Graphics.FromImage(templateBmp);

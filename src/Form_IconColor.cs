@@ -182,13 +182,13 @@ namespace LCD7Editor
                 {
                     StreamReader sr_read = new StreamReader(colorDataFilePath, Encoding.UTF8);
                     string str_readAll = sr_read.ReadToEnd();
+                    sr_read.Close();
 
                     using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(str_readAll)))
                     {
                         DataContractJsonSerializer json = new DataContractJsonSerializer(typeof(List<color_struct_list>));
                         color_list = (List<color_struct_list>)json.ReadObject(ms);
                     }
-                    sr_read.Close();
                 }
                 else
                 {

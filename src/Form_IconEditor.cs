@@ -188,12 +188,12 @@ namespace LCD7Editor
                 {
                     StreamReader sr = new StreamReader(path, Encoding.UTF8);
                     string json = sr.ReadToEnd();
+                    sr.Close();
                     using (MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(json)))
                     {
                         DataContractJsonSerializer settingdes = new DataContractJsonSerializer(typeof(List<Icon_Struct_List>));
                         iconList = (List<Icon_Struct_List>)settingdes.ReadObject(stream);
                     }
-                    sr.Close();
                 }
             }
             catch
@@ -208,11 +208,12 @@ namespace LCD7Editor
             // A 1x1 placeholder is assigned first because an out parameter must be set on every
             // path, including the catch path that returns false.
             bt = new Bitmap(1, 1);
+            FileStream fileStream = null;
 
             try
             {
                 //使用文件流打开icon图片，达到不占用文件资源
-                FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                fileStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 bt = new Bitmap(fileStream);
                 Bitmap bt2;
                 if (bt.Width >= bt.Height)
@@ -259,6 +260,7 @@ namespace LCD7Editor
             }
             catch
             {
+                fileStream?.Close();
                 return false;
             }
         }
@@ -580,6 +582,8 @@ namespace LCD7Editor
             MemoryStream ms = new MemoryStream();//这里将图像保存到内存中，防止图片在使用时文件资源被占用
             btm.Save(ms, bm.RawFormat);
             open.Close();//释放文件流
+            bm.Dispose();
+            btm.Dispose();
 
             bm = new Bitmap(ms);
             return bm;

@@ -241,9 +241,9 @@ namespace LCD7Editor {
             // Controls[0] exists here because this handler is attached only to item checkboxes, so
             // the panel holds at least one.
             bool itemChecked = ((CheckBox)fLPanel_Items.Controls[0]).Checked;
-            // With a single item this loop never runs, so the radio buttons keep their current
-            // state.
-            for (int i = 1; i < fLPanel_Items.Controls.Count; i++) {
+            // The loop starts at the first box itself, so a single item also reaches the last-index
+            // check below.
+            for (int i = 0; i < fLPanel_Items.Controls.Count; i++) {
                 if (((CheckBox)fLPanel_Items.Controls[i]).Checked != itemChecked) {
                     radBtn_All.Checked = false;
                     radBtn_None.Checked = false;

@@ -232,7 +232,7 @@ namespace LCD7Editor
                         {
                             cBox_SceneIndex.Items.Add(i.ToString());
                         }
-                        lab_SceneIndex.Text = "场景号" + "    ：";
+                        lab_SceneIndex.Text = GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese ? "场景号" + "    ：" : "Scene number";
                         cBox_SceneIndex.Enabled = true;
                         break;
                     case DevicesAndScenes.SCENE_TYPE.Level:
@@ -242,12 +242,12 @@ namespace LCD7Editor
                         {
                             cBox_SceneIndex.Items.Add(i.ToString());
                         }
-                        lab_SceneIndex.Text = "功率等级" + "  ：";
+                        lab_SceneIndex.Text = GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese ? "功率等级" + "  ：" : "Level";
                         cBox_SceneIndex.Enabled = true;
                         break;
                     // Other scene types carry no number, so the list stays empty and disabled.
                     default:
-                        lab_SceneIndex.Text = "功率等级" + "  ：";
+                        lab_SceneIndex.Text = GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese ? "功率等级" + "  ：" : "Level";
                         cBox_SceneIndex.Enabled = false;
                         break;
                 }
@@ -256,7 +256,7 @@ namespace LCD7Editor
             }
             else
             {
-                lab_SceneIndex.Text = "功率等级" + "  ：";
+                lab_SceneIndex.Text = GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese ? "功率等级" + "  ：" : "Level";
                 cBox_SceneIndex.Enabled = false;
             }
         }
