@@ -143,6 +143,7 @@ namespace LCD7Editor.Tests
             Assert.Equal(new[] { min, max, scene1 }, new int[] { gear.MIN_LEVEL, gear.MAX_LEVEL, gear.Scene_VALUE_1 });
             Assert.Equal(address == 3, gear.GROUP_VALUE_2);
             Assert.Equal(address == 4, gear.GROUP_VALUE_3);
+            if (copyOf != null) Directory.Delete(Path.GetDirectoryName(path), true);
         }
 
         [Serializable]
