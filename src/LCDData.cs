@@ -533,7 +533,7 @@ namespace LCD7Editor
             }
         }
 
-        public LCDData OpenProject(LCDData depthAreaDeviceDXF, string fileNamesour, out string fileName)
+        public LCDData OpenProject(LCDData lcdData, string fileNamesour, out string fileName)
         {
             #region 打开工程
 
@@ -555,24 +555,24 @@ namespace LCD7Editor
                 try
                 {
                     DataContractJsonSerializer json = new DataContractJsonSerializer(typeof(LCDData));
-                    depthAreaDeviceDXF = (LCDData)json.ReadObject(fs);
+                    lcdData = (LCDData)json.ReadObject(fs);
                     fs.Close();
-                    depthAreaDeviceDXF.initLCDDataJSON();
-                    return depthAreaDeviceDXF;
+                    lcdData.initLCDDataJSON();
+                    return lcdData;
                 }
                 catch
                 {
                     fs.Close();
                     fileName = string.Empty;
-                    depthAreaDeviceDXF.Version = new  byte[4];
-                    return depthAreaDeviceDXF;
+                    lcdData.Version = new  byte[4];
+                    return lcdData;
                 }
             }
-            else return depthAreaDeviceDXF;
+            else return lcdData;
             #endregion
         }
 
-        public LCDData OpenProject(LCDData depthAreaDeviceDXF, string fileName)
+        public LCDData OpenProject(LCDData lcdData, string fileName)
         {
             #region 打开工程
 
@@ -580,16 +580,16 @@ namespace LCD7Editor
             try
             {
                 DataContractJsonSerializer json = new DataContractJsonSerializer(typeof(LCDData));
-                depthAreaDeviceDXF = (LCDData)json.ReadObject(fs);
+                lcdData = (LCDData)json.ReadObject(fs);
                 fs.Close();
-                depthAreaDeviceDXF.initLCDDataJSON();
-                return depthAreaDeviceDXF;
+                lcdData.initLCDDataJSON();
+                return lcdData;
             }
             catch (Exception)
             {
                 fs.Close();
-                depthAreaDeviceDXF.Version = new byte[4];
-                return depthAreaDeviceDXF;
+                lcdData.Version = new byte[4];
+                return lcdData;
             }
             #endregion
         }
