@@ -606,15 +606,15 @@ namespace LCD7Editor
                 od.Multiselect = false;
                 if (od.ShowDialog() == DialogResult.OK)
                 {
-                    string str = od.FileName.Substring(od.FileName.LastIndexOf(".") + 1, od.FileName.Length - od.FileName.LastIndexOf(".") - 1);
-                    if (str.Equals("dali"))
+                    string extension = od.FileName.Substring(od.FileName.LastIndexOf(".") + 1, od.FileName.Length - od.FileName.LastIndexOf(".") - 1);
+                    if (extension.Equals("dali"))
                     {
                         BinaryFormatter bf = new BinaryFormatter() { Binder = new BusProjectBinder() };
                         using (System.IO.Stream stream = od.OpenFile())
                             mykeeyBusProject = (DaliParameter)bf.Deserialize(stream);
 
                     }
-                    else if (str.Equals("Dali", StringComparison.OrdinalIgnoreCase))
+                    else if (extension.Equals("Dali", StringComparison.OrdinalIgnoreCase))
                     {
                         if (!OpenJson(mykeeyBusProject, od.FileName)) return;
                     }
@@ -660,22 +660,21 @@ namespace LCD7Editor
                 using (System.IO.StreamReader ss = new System.IO.StreamReader(Path, System.Text.Encoding.UTF8))
                 while ((line = ss.ReadLine()) != null)
                 {
-                    string strtmp = line;
-                    string[] str = strtmp.Split(' ');
-                    if (str[0].Equals("Gear"))
+                    string[] words = line.Split(' ');
+                    if (words[0].Equals("Gear"))
                     {
-                        string strtmp2 = "";
-                        strtmp2 = str[1].ToString();
+                        string jsonText = "";
+                        jsonText = words[1];
 
-                        if (str.Length > 2)
+                        if (words.Length > 2)
                         {
-                            for (int i = 2; i < str.Length; i++)
+                            for (int i = 2; i < words.Length; i++)
                             {
-                                strtmp2 = strtmp2 + " " + str[i];
+                                jsonText = jsonText + " " + words[i];
                             }
                         }
 
-                        using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(strtmp2)))
+                        using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(jsonText)))
                         {
                             DataContractJsonSerializer Json = new DataContractJsonSerializer(typeof(DaliGearJson));
                             DaliGearJson gear = (DaliGearJson)Json.ReadObject(ms);
@@ -683,20 +682,20 @@ namespace LCD7Editor
                             GetJsonGear(daliClass, gear.Address, gear);
                         }
                     }
-                    else if (str[0].Equals("Project"))
+                    else if (words[0].Equals("Project"))
                     {
-                        string strtmp2 = "";
-                        strtmp2 = str[1].ToString();
+                        string jsonText = "";
+                        jsonText = words[1];
 
-                        if (str.Length > 2)
+                        if (words.Length > 2)
                         {
-                            for (int i = 2; i < str.Length; i++)
+                            for (int i = 2; i < words.Length; i++)
                             {
-                                strtmp2 = strtmp2 + " " + str[i];
+                                jsonText = jsonText + " " + words[i];
                             }
                         }
 
-                        using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(strtmp2)))
+                        using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(jsonText)))
                         {
                             DataContractJsonSerializer Json = new DataContractJsonSerializer(typeof(DaliProjectJson));
                             DaliProjectJson Project = (DaliProjectJson)Json.ReadObject(ms);
