@@ -649,7 +649,7 @@ namespace LCD7Editor
 
             // Both indices must lie inside the list. If either is out of range nothing changes and
             // the method returns false. Equal indices still pass and renumber that one entry.
-            if (min >= (0) && max < deviceList.Count)
+            if (min >= 0 && max < deviceList.Count)
             {
                 DEVICE temp = this.deviceList[sourceIndex];
 
@@ -682,7 +682,7 @@ namespace LCD7Editor
             int max = sourceIndex < destIndex ? destIndex : sourceIndex;
 
             // Same range check as MoveDeviceItem. It returns false with the list unchanged.
-            if (min >= (0) && max < sceneList.Count)
+            if (min >= 0 && max < sceneList.Count)
             {
                 SCENE temp = this.sceneList[sourceIndex];
 
