@@ -351,7 +351,7 @@ namespace LCD7Editor
                 int tempHeight = 50;
                 // The icon is scaled to a height of 50 px, keeping its aspect ratio; for example,
                 // 100x200 becomes 25x50. Integer division truncates the width.
-                using (ms) using (Bitmap decoded = tempB) tempB = new Bitmap((Image)decoded, new Size(decoded.Width * tempHeight / decoded.Height, tempHeight));
+                using (ms) using (Bitmap decoded = tempB) tempB = new Bitmap(decoded, new Size(decoded.Width * tempHeight / decoded.Height, tempHeight));
 
                 Bitmap iconImage = new Bitmap(tempB.Width, tempB.Height);
 

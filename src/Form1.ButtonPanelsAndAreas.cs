@@ -645,7 +645,7 @@ namespace LCD7Editor
             if (a.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 btn.Text = a.areaPro.AreaText;
-                tLPanel_Area.Controls.SetChildIndex(btn, (int)a.itemIndex);
+                tLPanel_Area.Controls.SetChildIndex(btn, a.itemIndex);
                 refressAreaIndex();
                 // The area is rebuilt only when its drawing file or DXF path changed. If it is the
                 // current area, the background is cleared first.

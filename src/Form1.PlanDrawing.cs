@@ -41,12 +41,12 @@ namespace LCD7Editor
                 // CAD units map to overlay pixels as x * imageWidth / (imageScale * blockUnitX) -
                 // imageStart.X. For example, x=250, width 1000, scale 2 and unit 500 give 250 -
                 // imageStart.X.
-                centerbloc.X = (int)Math.Round((decimal)(tmpbloc.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X);
+                centerbloc.X = (int)Math.Round((decimal)(tmpbloc.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / (lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X);
                 // CAD Y grows upward and bitmap Y grows downward, so the value is flipped against
                 // imageHeight / imageScale before imageStart.Y is subtracted. For example, y=100,
                 // height 800, scale 2 and unit 400 give 400 - 100 - imageStart.Y = 300 -
                 // imageStart.Y.
-                centerbloc.Y = (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(tmpbloc.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y);
+                centerbloc.Y = (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(tmpbloc.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / (lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y);
                 //按钮的背景图片
                 Bitmap tB = groupImageCAD[getLampImageSize()];
                 // The icon is centred on the mapped point.
@@ -61,14 +61,14 @@ namespace LCD7Editor
             for (j = 0; j < lcdData.currentDXFdevice.Devices.BlockFan.Count; j++)
             {
                 Point tmpbloc = new Point(), centerbloc = new Point();
-                tmpbloc.X = (int)Math.Round((decimal)(lcdData.currentDXFdevice.Devices.BlockFan[j].location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X);
-                tmpbloc.Y = (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.Devices.BlockFan[j].location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y);
+                tmpbloc.X = (int)Math.Round((decimal)(lcdData.currentDXFdevice.Devices.BlockFan[j].location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / (lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X);
+                tmpbloc.Y = (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.Devices.BlockFan[j].location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / (lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y);
 
 
                 // The fan glyph sits at location plus its block centre offset, not at the block
                 // origin. This value is truncated toward zero rather than rounded.
-                centerbloc.X = (int)((decimal)(lcdData.currentDXFdevice.Devices.BlockFan[j].location.X + lcdData.currentDXFdevice.Devices.BlockFan[j].center.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X);
-                centerbloc.Y = (int)((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.Devices.BlockFan[j].location.Y + lcdData.currentDXFdevice.Devices.BlockFan[j].center.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y);
+                centerbloc.X = (int)((decimal)(lcdData.currentDXFdevice.Devices.BlockFan[j].location.X + lcdData.currentDXFdevice.Devices.BlockFan[j].center.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / (lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X);
+                centerbloc.Y = (int)((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.Devices.BlockFan[j].location.Y + lcdData.currentDXFdevice.Devices.BlockFan[j].center.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / (lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y);
 
                 DrawFanState(G, lcdData.currentDXFdevice.Devices.BlockFan[j].state, centerbloc);
             }
@@ -76,15 +76,15 @@ namespace LCD7Editor
             for (j = 0; j < lcdData.currentDXFdevice.Devices.BlockCurtain.Count; j++)
             {
                 Point tmpbloc = new Point(), centerbloc = new Point(), textloc = new Point();
-                tmpbloc.X = (int)Math.Round((decimal)(lcdData.currentDXFdevice.Devices.BlockCurtain[j].location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X);
-                tmpbloc.Y = (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.Devices.BlockCurtain[j].location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y);
+                tmpbloc.X = (int)Math.Round((decimal)(lcdData.currentDXFdevice.Devices.BlockCurtain[j].location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / (lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X);
+                tmpbloc.Y = (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.Devices.BlockCurtain[j].location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / (lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y);
 
 
-                centerbloc.X = (int)((decimal)(lcdData.currentDXFdevice.Devices.BlockCurtain[j].location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X);
-                centerbloc.Y = (int)((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.Devices.BlockCurtain[j].location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y);
+                centerbloc.X = (int)((decimal)(lcdData.currentDXFdevice.Devices.BlockCurtain[j].location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / (lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X);
+                centerbloc.Y = (int)((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.Devices.BlockCurtain[j].location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / (lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y);
 
                 // The curtain size in CAD units is scaled to pixels with each axis's own factor.
-                Size currentsize = new Size((int)((decimal)lcdData.currentDXFdevice.Devices.BlockCurtain[j].size.Width * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD)), (int)((decimal)lcdData.currentDXFdevice.Devices.BlockCurtain[j].size.Height * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD)));
+                Size currentsize = new Size((int)((decimal)lcdData.currentDXFdevice.Devices.BlockCurtain[j].size.Width * lcdData.currentWMF.imageFiledeletetransSize.Width / (lcdData.currentWMF.imageScale * widthunitCAD)), (int)((decimal)lcdData.currentDXFdevice.Devices.BlockCurtain[j].size.Height * lcdData.currentWMF.imageFiledeletetransSize.Height / (lcdData.currentWMF.imageScale * heightunitCAD)));
 
                 Byte tmplevel = lcdData.currentDXFdevice.Devices.BlockCurtain[j].level;
                 // The level is passed so the curtain can show how far it is drawn.
@@ -114,8 +114,8 @@ namespace LCD7Editor
             {
                 Point tmpbloc = new Point(), textloc = new Point();
                 //文本的定位
-                tmpbloc.X = (int)Math.Round((decimal)(lcdData.currentDXFdevice.Devices.BlockLineLamp[j].location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X);
-                tmpbloc.Y = (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.Devices.BlockLineLamp[j].location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y);
+                tmpbloc.X = (int)Math.Round((decimal)(lcdData.currentDXFdevice.Devices.BlockLineLamp[j].location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / (lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X);
+                tmpbloc.Y = (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.Devices.BlockLineLamp[j].location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / (lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y);
                 //线段上的离散点
                 Point[] centerbloc2 = new Point[lcdData.currentDXFdevice.Devices.BlockLineLamp[j].point.Length];
                 // Each point of the line lamp is relative to the block location, so the location
@@ -123,8 +123,8 @@ namespace LCD7Editor
                 for (int k = 0; k < lcdData.currentDXFdevice.Devices.BlockLineLamp[j].point.Length; k++)
                 {
                     //绘制线段
-                    centerbloc2[k].X = (int)Math.Round((decimal)(lcdData.currentDXFdevice.Devices.BlockLineLamp[j].point[k].X + lcdData.currentDXFdevice.Devices.BlockLineLamp[j].location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X);
-                    centerbloc2[k].Y = (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.Devices.BlockLineLamp[j].point[k].Y + lcdData.currentDXFdevice.Devices.BlockLineLamp[j].location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y);
+                    centerbloc2[k].X = (int)Math.Round((decimal)(lcdData.currentDXFdevice.Devices.BlockLineLamp[j].point[k].X + lcdData.currentDXFdevice.Devices.BlockLineLamp[j].location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / (lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X);
+                    centerbloc2[k].Y = (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.Devices.BlockLineLamp[j].point[k].Y + lcdData.currentDXFdevice.Devices.BlockLineLamp[j].location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / (lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y);
                 }
 
                 DrawLineLampState(G, lcdData.currentDXFdevice.Devices.BlockLineLamp[j].state, centerbloc2,
@@ -151,8 +151,8 @@ namespace LCD7Editor
             for (j = 0; j < lcdData.currentDXFdevice.Devices.BlockLamp.Count; j++)
             {
                 Point tmpbloc = new Point(), textloc;
-                tmpbloc.X = (int)Math.Round((decimal)(lcdData.currentDXFdevice.Devices.BlockLamp[j].location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X);
-                tmpbloc.Y = (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.Devices.BlockLamp[j].location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y);
+                tmpbloc.X = (int)Math.Round((decimal)(lcdData.currentDXFdevice.Devices.BlockLamp[j].location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / (lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X);
+                tmpbloc.Y = (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.Devices.BlockLamp[j].location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / (lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y);
 
                 DrawLampState(G, lcdData.currentDXFdevice.Devices.BlockLamp[j].state, tmpbloc, lcdData.currentDXFdevice.Devices.BlockLamp[j].level, lcdData.currentDXFdevice.Devices.BlockLamp[j].colourTemperature);
 
@@ -180,36 +180,36 @@ namespace LCD7Editor
             switch (lcdData.currentDXFdevice.selectedDevice)
             {
                 case AreaDeviceDXF.SelectedDeviceStype.curtain:
-                    Point tp = new Point((int)Math.Round((decimal)(lcdData.currentDXFdevice.selectCurtain.location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X),
-       (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.selectCurtain.location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y));
-                    Size ts = new Size((int)Math.Round((decimal)(lcdData.currentDXFdevice.selectCurtain.size.Width) * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD)),
-                        (int)Math.Round((decimal)(lcdData.currentDXFdevice.selectCurtain.size.Height) * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD)));
+                    Point tp = new Point((int)Math.Round((decimal)(lcdData.currentDXFdevice.selectCurtain.location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / (lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X),
+       (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.selectCurtain.location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / (lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y));
+                    Size ts = new Size((int)Math.Round((decimal)(lcdData.currentDXFdevice.selectCurtain.size.Width) * lcdData.currentWMF.imageFiledeletetransSize.Width / (lcdData.currentWMF.imageScale * widthunitCAD)),
+                        (int)Math.Round((decimal)(lcdData.currentDXFdevice.selectCurtain.size.Height) * lcdData.currentWMF.imageFiledeletetransSize.Height / (lcdData.currentWMF.imageScale * heightunitCAD)));
                     // The selection box is 10 px wider than the item on each side.
                     rect = new Rectangle(tp.X - 10, tp.Y - 10, ts.Width + 20, ts.Height + 20);
                     break;
                 case AreaDeviceDXF.SelectedDeviceStype.fan:
-                    Point msFan = new Point((int)Math.Round((decimal)(lcdData.currentDXFdevice.selectFan.location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X),
-       (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.selectFan.location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y));
+                    Point msFan = new Point((int)Math.Round((decimal)(lcdData.currentDXFdevice.selectFan.location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / (lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X),
+       (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.selectFan.location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / (lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y));
                     // The fan, lamp and line-lamp boxes use the current group icon size as their
                     // extent, centred on the device location, plus a 10 px margin.
                     rect = new Rectangle(msFan.X - groupImageCAD[getLampImageSize()].Size.Width / 2 - 10, msFan.Y - groupImageCAD[getLampImageSize()].Size.Height / 2 - 10, groupImageCAD[getLampImageSize()].Size.Width + 20, groupImageCAD[getLampImageSize()].Size.Height + 20);
                     break;
                 case AreaDeviceDXF.SelectedDeviceStype.group:
                     rect.Size = groupImageCAD[getLampImageSize()].Size;
-                    rect.Location = new Point((int)Math.Round((decimal)lcdData.currentDXFdevice.selectButtonGroup.CADlocation.X * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X),
-                          (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)lcdData.currentDXFdevice.selectButtonGroup.CADlocation.Y * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y));
+                    rect.Location = new Point((int)Math.Round((decimal)lcdData.currentDXFdevice.selectButtonGroup.CADlocation.X * lcdData.currentWMF.imageFiledeletetransSize.Width / (lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X),
+                          (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)lcdData.currentDXFdevice.selectButtonGroup.CADlocation.Y * lcdData.currentWMF.imageFiledeletetransSize.Height / (lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y));
                     // The group location was the icon centre. This moves it to the top-left corner
                     // and adds the 10 px margin.
                     rect = new Rectangle(rect.X - rect.Width / 2 - 10, rect.Y - rect.Height / 2 - 10, rect.Width + 20, rect.Height + 20);
                     break;
                 case AreaDeviceDXF.SelectedDeviceStype.lamp:
-                    Point msLamp = new Point((int)Math.Round((decimal)(lcdData.currentDXFdevice.selectLamp.location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X),
-       (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.selectLamp.location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y));
+                    Point msLamp = new Point((int)Math.Round((decimal)(lcdData.currentDXFdevice.selectLamp.location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / (lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X),
+       (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.selectLamp.location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / (lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y));
                     rect = new Rectangle(msLamp.X - groupImageCAD[getLampImageSize()].Size.Width / 2 - 10, msLamp.Y - groupImageCAD[getLampImageSize()].Size.Height / 2 - 10, groupImageCAD[getLampImageSize()].Size.Width + 20, groupImageCAD[getLampImageSize()].Size.Height + 20);
                     break;
                 case AreaDeviceDXF.SelectedDeviceStype.lineLamp:
-                    Point msLineLamp = new Point((int)Math.Round((decimal)(lcdData.currentDXFdevice.selectLineLamp.location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / ((decimal)lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X),
-       (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.selectLineLamp.location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / ((decimal)lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y));
+                    Point msLineLamp = new Point((int)Math.Round((decimal)(lcdData.currentDXFdevice.selectLineLamp.location.X) * lcdData.currentWMF.imageFiledeletetransSize.Width / (lcdData.currentWMF.imageScale * widthunitCAD) - (decimal)lcdData.currentWMF.imageStart.X),
+       (int)Math.Round((decimal)lcdData.currentWMF.imageFiledeletetransSize.Height / lcdData.currentWMF.imageScale - (decimal)(lcdData.currentDXFdevice.selectLineLamp.location.Y) * lcdData.currentWMF.imageFiledeletetransSize.Height / (lcdData.currentWMF.imageScale * heightunitCAD) - (decimal)lcdData.currentWMF.imageStart.Y));
                     rect = new Rectangle(msLineLamp.X - groupImageCAD[getLampImageSize()].Size.Width / 2 - 10, msLineLamp.Y - groupImageCAD[getLampImageSize()].Size.Height / 2 - 10, groupImageCAD[getLampImageSize()].Size.Width + 20, groupImageCAD[getLampImageSize()].Size.Height + 20);
                     break;
                 case AreaDeviceDXF.SelectedDeviceStype.none:
