@@ -99,7 +99,7 @@ namespace LCD7Editor
                 // This positional argument array is what lcdData.addArea receives. The order of
                 // its items must match what addArea expects, because it is also passed as the
                 // thread parameter.
-                object[] ob = new object[] { f_AddArea.areaPro.WMFName,
+                object[] areaArgs = new object[] { f_AddArea.areaPro.WMFName,
                                         f_AddArea.areaPro.Path_DXF,
                                         btn.Name,
                                         true,
@@ -116,7 +116,7 @@ namespace LCD7Editor
                 // key, and the area is not selected here.
                 if (!f_AddArea.LoadBackgroud)
                 {
-                    lcdData.addArea(ob);
+                    lcdData.addArea(areaArgs);
                     if (lcdData.changeArea(btn.Name))
                     {
                         SetAreaButtonSelectColor(btn.Name);
@@ -136,7 +136,7 @@ namespace LCD7Editor
                     if (lcdData.treeThread.ContainsKey(btn.Name))
                         lcdData.treeThread.Remove(btn.Name);
                     lcdData.treeThread.Add(btn.Name, th__addArea);
-                    lcdData.treeThread[btn.Name].Start(ob);
+                    lcdData.treeThread[btn.Name].Start(areaArgs);
                 }
             }
         }
@@ -538,14 +538,14 @@ namespace LCD7Editor
                         {
                             // The dialog may change the index to move the item. The edited data is
                             // first written back at its old row (eRowIndex) and then moved to the
-                            // new position iii, so the grid selection follows the item to iii.
-                            int iii = f.device.index;
+                            // new position newIndex, so the grid selection follows the item there.
+                            int newIndex = f.device.index;
                             f.device.index = eRowIndex;
                             lcdData.currentDeviceAndScene.ChangeDevice(f.device);
-                            lcdData.currentDeviceAndScene.MoveDeviceItem(eRowIndex, iii);// 从后往前排序                        
+                            lcdData.currentDeviceAndScene.MoveDeviceItem(eRowIndex, newIndex);// 从后往前排序                        
                             lcdData.saveCurrentArea();
                             buildDGVdevices();
-                            dGView_Devices.CurrentCell = dGView_Devices.Rows[iii].Cells[0];
+                            dGView_Devices.CurrentCell = dGView_Devices.Rows[newIndex].Cells[0];
                         }
                     }
                 }
@@ -586,14 +586,14 @@ namespace LCD7Editor
                         if (f.ShowDialog() == DialogResult.OK)
                         {
                             // Same order as for devices: write back at the old row, then move to
-                            // the chosen index iii and select it there.
-                            int iii = f.scene.index;
+                            // the chosen index newIndex and select it there.
+                            int newIndex = f.scene.index;
                             f.scene.index = eRowIndex;
                             lcdData.currentDeviceAndScene.ChangeScene(f.scene);
-                            lcdData.currentDeviceAndScene.MoveSceneItem(eRowIndex,iii);// 从后往前排序
+                            lcdData.currentDeviceAndScene.MoveSceneItem(eRowIndex,newIndex);// 从后往前排序
                             lcdData.saveCurrentArea();
                             buildDGVscenes();
-                            dGView_Scenes.CurrentCell = dGView_Scenes.Rows[iii].Cells[0];
+                            dGView_Scenes.CurrentCell = dGView_Scenes.Rows[newIndex].Cells[0];
                         }
                     }
                 }

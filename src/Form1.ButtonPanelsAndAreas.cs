@@ -641,15 +641,15 @@ namespace LCD7Editor
             // other areas.
             textlist.Remove(btn.Text);
 
-            Form_AddArea a = new Form_AddArea(false, areaPro, totalArea, (byte)beforeIndex, textlist.ToArray());
-            if (a.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            Form_AddArea f_AddArea = new Form_AddArea(false, areaPro, totalArea, (byte)beforeIndex, textlist.ToArray());
+            if (f_AddArea.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                btn.Text = a.areaPro.AreaText;
-                tLPanel_Area.Controls.SetChildIndex(btn, a.itemIndex);
+                btn.Text = f_AddArea.areaPro.AreaText;
+                tLPanel_Area.Controls.SetChildIndex(btn, f_AddArea.itemIndex);
                 refressAreaIndex();
                 // The area is rebuilt only when its drawing file or DXF path changed. If it is the
                 // current area, the background is cleared first.
-                if (areaPro.WMFName != a.areaPro.WMFName || areaPro.Path_DXF != a.areaPro.Path_DXF)
+                if (areaPro.WMFName != f_AddArea.areaPro.WMFName || areaPro.Path_DXF != f_AddArea.areaPro.Path_DXF)
                 {
                     if (lcdData.currentKey == btn.Name)
                         panel_CADLay.BackgroundImage = null;
@@ -657,13 +657,13 @@ namespace LCD7Editor
                     buildDGVdevices();
                     buildDGVscenes();
                     LoadButtonAndButtonGroup();
-                    object[] peg = { a.areaPro.WMFName, a.areaPro.Path_DXF, btn.Name, true, this.panel_CADLay.Width, this.panel_CADLay.Height, a.areaPro.AreaText, a.itemIndex, a.areaPro.AreaTextSIM, a.areaPro.AreaTextTRA, a.WMFdata };
+                    object[] areaArgs = { f_AddArea.areaPro.WMFName, f_AddArea.areaPro.Path_DXF, btn.Name, true, this.panel_CADLay.Width, this.panel_CADLay.Height, f_AddArea.areaPro.AreaText, f_AddArea.itemIndex, f_AddArea.areaPro.AreaTextSIM, f_AddArea.areaPro.AreaTextTRA, f_AddArea.WMFdata };
                     // Without a background to load, the area is rebuilt and shown right away.
                     // Otherwise it is built on a thread keyed by area name, which replaces any
                     // earlier thread entry for that name.
-                    if (!a.LoadBackgroud)
+                    if (!f_AddArea.LoadBackgroud)
                     {
-                        lcdData.addArea(peg);
+                        lcdData.addArea(areaArgs);
                         if (lcdData.changeArea(btn.Name))
                         {
                             SetAreaButtonSelectColor(btn.Name);
@@ -679,7 +679,7 @@ namespace LCD7Editor
                         if (lcdData.treeThread.ContainsKey(btn.Name))
                             lcdData.treeThread.Remove(btn.Name);
                         lcdData.treeThread.Add(btn.Name, temptreenodethread);
-                        lcdData.treeThread[btn.Name].Start(peg);
+                        lcdData.treeThread[btn.Name].Start(areaArgs);
                     }
                 }
                 // Otherwise the area entry is replaced with the dialog's properties; after a new
@@ -687,7 +687,7 @@ namespace LCD7Editor
                 else
                 {
                     lcdData.treeArea.Remove(btn.Name);
-                    lcdData.treeArea.Add(btn.Name, a.areaPro);
+                    lcdData.treeArea.Add(btn.Name, f_AddArea.areaPro);
                 }
             }
         }

@@ -507,13 +507,13 @@ namespace LCD7Editor
 
                             // Area buttons are added one by one. SetChildIndex puts each at its
                             // stored index, and the create-area button is kept in the last row.
-                            var temp = lcdData.treeArea.Keys.ToArray();
-                            for (int loop = 0; loop < temp.Length; loop++)
+                            var keylist = lcdData.treeArea.Keys.ToArray();
+                            for (int loop = 0; loop < keylist.Length; loop++)
                             {
-                                var bt = CreatButtonForFLPanel(temp[loop], lcdData.treeArea[temp[loop]].AreaText);
+                                var bt = CreatButtonForFLPanel(keylist[loop], lcdData.treeArea[keylist[loop]].AreaText);
                                 tLPanel_Area.RowCount = tLPanel_Area.Controls.Count + 1;
                                 tLPanel_Area.Controls.Add(bt);
-                                tLPanel_Area.Controls.SetChildIndex(bt, lcdData.treeArea[temp[loop]].index);
+                                tLPanel_Area.Controls.SetChildIndex(bt, lcdData.treeArea[keylist[loop]].index);
                                 tLPanel_Area.SetRow(btn_CreatArea, tLPanel_Area.Controls.Count - 1);
                                 tLPanel_Area_Refress();
                             }

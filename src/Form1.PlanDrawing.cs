@@ -232,8 +232,8 @@ namespace LCD7Editor
             G.Save();
             G.Dispose();
             //底稿和dxf叠加做双缓存
-            Bitmap sss = new Bitmap(dxResult.Width, dxResult.Height);
-            G = Graphics.FromImage(sss);
+            Bitmap composite = new Bitmap(dxResult.Width, dxResult.Height);
+            G = Graphics.FromImage(composite);
             // This white clear is overwritten at once by the clear to the panel background.
             G.Clear(Color.FromArgb(255, 255, 255, 255));
             G.Clear(panel_CADLay.BackColor);
@@ -244,10 +244,10 @@ namespace LCD7Editor
             G.Dispose();
             // The composite is drawn in one call, centred in the panel, to avoid visible partial
             // drawing.
-            using (Graphics panelGraphics = panel_CADLay.CreateGraphics()) panelGraphics.DrawImage(sss, (panel_CADLay.Width - dxResult.Width) / 2, (panel_CADLay.Height - dxResult.Height) / 2);
+            using (Graphics panelGraphics = panel_CADLay.CreateGraphics()) panelGraphics.DrawImage(composite, (panel_CADLay.Width - dxResult.Width) / 2, (panel_CADLay.Height - dxResult.Height) / 2);
             //现实图像
             dxResult.Dispose();
-            sss.Dispose();
+            composite.Dispose();
         }
 
         private void RefressButton2()
