@@ -153,7 +153,7 @@ namespace LCD7Editor
             List<AreaDeviceDXF.BLOCK_BUTTON_STRUCT> newbutton = new List<AreaDeviceDXF.BLOCK_BUTTON_STRUCT>();
             // Set if any selected panel is already placed in the drawing, so the user is asked
             // once for the whole selection.
-            byte flag = 0;
+            byte placedOnPlan = 0;
             for (int i = 0; i < listView_groupPanel.SelectedItems.Count; i++)
             {
                 for (int j = 0; j < lcdData.currentDXFdevice.Devices.BlockButtonGroup.Count; j++)
@@ -162,7 +162,7 @@ namespace LCD7Editor
                     {
                         if (lcdData.currentDXFdevice.Devices.BlockButtonGroup[j].state == AreaDeviceDXF.ButtonState.CAD || lcdData.currentDXFdevice.Devices.BlockButtonGroup[j].state == AreaDeviceDXF.ButtonState.SYSCAD)
                         {
-                            flag = 1;
+                            placedOnPlan = 1;
                         }
                         devices.Add(lcdData.currentDXFdevice.Devices.BlockButtonGroup[j]);
                         newbutton.AddRange(lcdData.currentDXFdevice.Devices.BlockButtonGroup[j].button);
@@ -172,7 +172,7 @@ namespace LCD7Editor
                 groupKeylist.Add(listView_groupPanel.SelectedItems[i].Name);
             }
             // Cancel here returns before anything is removed, so the selection stays intact.
-            if (flag == 1)
+            if (placedOnPlan == 1)
             {
                 if (Form_MessageBox.Show("选中的面板已置于布灯图中，拆分会先从布灯图中移出该面板", "提示", Form_MessageBox.CYButtons.OKCancel) == DialogResult.Cancel)
                 {

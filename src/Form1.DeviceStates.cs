@@ -138,12 +138,12 @@ namespace LCD7Editor
             try
             {
                 string tempString;
-                bool[] flag = new bool[lcdData.currentDXFdevice.Devices.BlockLamp.Count];
+                bool[] flagLamp = new bool[lcdData.currentDXFdevice.Devices.BlockLamp.Count];
                 bool[] flagLine = new bool[lcdData.currentDXFdevice.Devices.BlockLineLamp.Count];
                 bool[] flagCurtain = new bool[lcdData.currentDXFdevice.Devices.BlockCurtain.Count];
                 bool[] flagFan = new bool[lcdData.currentDXFdevice.Devices.BlockFan.Count];
 
-                for (int i = 0; i < flag.Length; i++) { flag[i] = false; }
+                for (int i = 0; i < flagLamp.Length; i++) { flagLamp[i] = false; }
                 for (int i = 0; i < flagLine.Length; i++) { flagLine[i] = false; }
                 for (int i = 0; i < flagCurtain.Length; i++) { flagCurtain[i] = false; }
                 for (int i = 0; i < flagFan.Length; i++) { flagFan[i] = false; }
@@ -170,7 +170,7 @@ namespace LCD7Editor
                             AreaDeviceDXF.BLOCK_LAMP_STRUCT temp = lcdData.currentDXFdevice.Devices.BlockLamp[j];
 
                             // The edited entry is written back at the same index j, so list order
-                            // and the flag index stay aligned with the device.
+                            // and the flagLamp index stay aligned with the device.
                             lcdData.currentDXFdevice.Devices.BlockLamp.RemoveAt(j);
                             // State codes: 0 is off, 1 is on, 2 is flicker, and any other value is
                             // none.
@@ -182,7 +182,7 @@ namespace LCD7Editor
                             lcdData.currentDXFdevice.Devices.BlockLamp.Insert(j, temp);
                             // There is no break, so every entry sharing this address is updated
                             // and flagged.
-                            flag[j] = true;
+                            flagLamp[j] = true;
                         }
                     }
                     for (int j = 0; j < lcdData.currentDXFdevice.Devices.BlockLineLamp.Count; j++)
@@ -244,7 +244,7 @@ namespace LCD7Editor
                 // temperature -1. An empty lampState therefore marks every device lost.
                 for (int i = 0; i < lcdData.currentDXFdevice.Devices.BlockLamp.Count; i++)
                 {
-                    if (!flag[i])
+                    if (!flagLamp[i])
                     {
                         AreaDeviceDXF.BLOCK_LAMP_STRUCT temp = lcdData.currentDXFdevice.Devices.BlockLamp[i];
 
@@ -311,13 +311,13 @@ namespace LCD7Editor
         public void ResetButtonState(int[,] buttonState)
         {
             string tempString;
-            // flag covers loose buttons and flagGroup covers each group's buttons. flagNew records
+            // flagButton covers loose buttons and flagGroup covers each group's buttons. flagNew records
             // which report rows matched an existing button, whether loose or grouped.
-            bool[] flag = new bool[lcdData.currentDXFdevice.Devices.BlockButton.Count];
+            bool[] flagButton = new bool[lcdData.currentDXFdevice.Devices.BlockButton.Count];
             bool[][] flagGroup = new bool[lcdData.currentDXFdevice.Devices.BlockButtonGroup.Count][];
             bool[] flagNew = new bool[buttonState.GetLength(0)];
 
-            for (int i = 0; i < flag.Length; i++) { flag[i] = false; }
+            for (int i = 0; i < flagButton.Length; i++) { flagButton[i] = false; }
             for (int i = 0; i < flagGroup.GetLength(0); i++)
             {
                 flagGroup[i] = new bool[lcdData.currentDXFdevice.Devices.BlockButtonGroup[i].button.Count];
@@ -359,7 +359,7 @@ namespace LCD7Editor
                                 break;
                         }
                         lcdData.currentDXFdevice.Devices.BlockButton.Insert(j, temp);
-                        flag[j] = true;
+                        flagButton[j] = true;
                         // Marking the row means no new button is created for this address in the
                         // pass below.
                         flagNew[i] = true;
@@ -433,9 +433,9 @@ namespace LCD7Editor
             }
             // A button that was not reported loses only its reported marking: SYSCAD goes back to
             // CAD. CAD, SYS and NONE are left as they are.
-            for (int i = 0; i < flag.Length; i++)
+            for (int i = 0; i < flagButton.Length; i++)
             {
-                if (!flag[i])
+                if (!flagButton[i])
                 {
                     AreaDeviceDXF.BLOCK_BUTTON_STRUCT temp = lcdData.currentDXFdevice.Devices.BlockButton[i];
 
