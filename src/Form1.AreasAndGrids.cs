@@ -346,7 +346,6 @@ namespace LCD7Editor
             {
                 MemoryStream ms = new MemoryStream(iconStream);
                 Bitmap tempB = new Bitmap(ms);
-                var format = tempB.RawFormat;
 
                 int tempHeight = 50;
                 // The icon is scaled to a height of 50 px, keeping its aspect ratio; for example,
