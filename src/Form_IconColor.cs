@@ -111,7 +111,7 @@ namespace LCD7Editor
             // ValueChanged, which rewrites pan_ColorTemp's alpha before the next line sets the
             // full colour.
             trackBar_透明度.Value = (Int32)Math.Round((255 - colorValue.Value.A) / 2.55);//设置当前透明度数值
-            pan_ColorTemp.BackColor = Color.FromArgb((int)colorValue.Value.A, (int)colorValue.Value.R, (int)colorValue.Value.G, (int)colorValue.Value.B);
+            pan_ColorTemp.BackColor = Color.FromArgb(colorValue.Value.A, colorValue.Value.R, colorValue.Value.G, colorValue.Value.B);
             lbel_A.Text = trackBar_透明度.Value.ToString();
             lbel_R.Text = colorValue.Value.R.ToString();
             lbel_G.Text = colorValue.Value.G.ToString();
@@ -296,7 +296,7 @@ namespace LCD7Editor
             value = (value < 0) ? 0 : (value > 255) ? 255 : value;
             // Only alpha changes here; R, G and B are read back from the preview, so the colour
             // picked by swatch or dialog survives slider moves.
-            pan_ColorTemp.BackColor = Color.FromArgb(value, (int)pan_ColorTemp.BackColor.R, (int)pan_ColorTemp.BackColor.G, (int)pan_ColorTemp.BackColor.B);
+            pan_ColorTemp.BackColor = Color.FromArgb(value, pan_ColorTemp.BackColor.R, pan_ColorTemp.BackColor.G, pan_ColorTemp.BackColor.B);
             lbel_A.Text = trackBar_透明度.Value.ToString();
         }
 
@@ -333,7 +333,7 @@ namespace LCD7Editor
 
                 // The dialog has no alpha, so the current transparency is kept and only RGB is
                 // taken from the dialog.
-                pan_ColorTemp.BackColor = Color.FromArgb((int)pan_ColorTemp.BackColor.A, (int)colorDialog1.Color.R, (int)colorDialog1.Color.G, (int)colorDialog1.Color.B);
+                pan_ColorTemp.BackColor = Color.FromArgb(pan_ColorTemp.BackColor.A, colorDialog1.Color.R, colorDialog1.Color.G, colorDialog1.Color.B);
             }
         }
 
