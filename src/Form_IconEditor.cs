@@ -149,7 +149,7 @@ namespace LCD7Editor
 
         private void initalUI()
         {
-            bool bl = false;
+            bool anyMissing = false;
             cBox_iconListName.Items.Clear();
             for (int i = 0; i < iconList.Count; i++)
             {
@@ -161,10 +161,10 @@ namespace LCD7Editor
                 }
                 else
                 {
-                    bl = true;
+                    anyMissing = true;
                 }
             }
-            if(bl)
+            if(anyMissing)
             {
                 if(GlobalSetting.language==GlobalSetting.LANGUAGE.Chinese)Form_MessageBox.Show("部分图标类已丢失。");
                 else Form_MessageBox.Show("Some icon classes have been lost.");
@@ -266,7 +266,7 @@ namespace LCD7Editor
         }
         private void cBox_iconListName_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool bl = false;
+            bool anyMissing = false;
             lView_icons.Items.Clear();
             imageList_icons.Images.Clear();
             itemList.Clear();
@@ -306,11 +306,11 @@ namespace LCD7Editor
                             }
                             else
                             {
-                                bl = true;
+                                anyMissing = true;
                             }
 
                         }
-                        if (bl)
+                        if (anyMissing)
                         {
                             if(GlobalSetting.language==GlobalSetting.LANGUAGE.Chinese)Form_MessageBox.Show("部分图标已丢失。");
                             else Form_MessageBox.Show("Some icons have been lost.");
@@ -326,10 +326,10 @@ namespace LCD7Editor
 
         private ICON_TYPE_LABEL iconTypeValue(UInt16 group_type_label)
         {
-            byte temp = (byte)group_type_label;
-            if ((temp & 0x01) == (0x01)) return ICON_TYPE_LABEL.Scene;
-            else if ((temp & 0x02) == (0x02)) return ICON_TYPE_LABEL.Device;
-            else if ((temp & 0x04) == (0x04)) return ICON_TYPE_LABEL.Area;
+            byte lowByte = (byte)group_type_label;
+            if ((lowByte & 0x01) == (0x01)) return ICON_TYPE_LABEL.Scene;
+            else if ((lowByte & 0x02) == (0x02)) return ICON_TYPE_LABEL.Device;
+            else if ((lowByte & 0x04) == (0x04)) return ICON_TYPE_LABEL.Area;
             else return ICON_TYPE_LABEL.None;
         }
 
@@ -625,8 +625,8 @@ namespace LCD7Editor
         {
             // Maps the track bar position to a grey level from white (value 0) to black (value
             // Maximum). Example: with Maximum 20, a value of 10 gives 0.5, so an RGB of 128 each.
-            double temp = (double)trackBar_backcolor.Value * 1.0 / trackBar_backcolor.Maximum;
-            this.lView_icons.BackColor = Color.FromArgb(255, (int)(255 - 255 * temp), (int)(255 - 255 * temp), (int)(255 - 255 * temp));
+            double darkness = trackBar_backcolor.Value * 1.0 / trackBar_backcolor.Maximum;
+            this.lView_icons.BackColor = Color.FromArgb(255, (int)(255 - 255 * darkness), (int)(255 - 255 * darkness), (int)(255 - 255 * darkness));
         }
         public struct Icon_Struct
         {
