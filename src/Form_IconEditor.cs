@@ -624,7 +624,7 @@ namespace LCD7Editor
         private void trackBar_backcolor_ValueChanged(object sender, EventArgs e)
         {
             // Maps the track bar position to a grey level from white (value 0) to black (value
-            // Maximum). Example: with Maximum 20, a value of 10 gives 0.5, so an RGB of 128 each.
+            // Maximum). Example: with Maximum 20, a value of 10 gives 0.5, so an RGB of 127 each.
             double darkness = trackBar_backcolor.Value * 1.0 / trackBar_backcolor.Maximum;
             this.lView_icons.BackColor = Color.FromArgb(255, (int)(255 - 255 * darkness), (int)(255 - 255 * darkness), (int)(255 - 255 * darkness));
         }
