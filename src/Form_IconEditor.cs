@@ -11,7 +11,7 @@ namespace LCD7Editor
     public partial class Form_IconEditor : Form
     {
         public const string IconDirectoryPath = "Icon_Templates";
-        private string IconJSONPath = System.IO.Path.Combine("Icon_Templates", "IconJSON.json");
+        private string IconJSONPath = System.IO.Path.Combine(IconDirectoryPath, "IconJSON.json");
 
         /// <summary>
         /// Bit flags read from the low byte of a type value.
