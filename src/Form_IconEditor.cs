@@ -191,8 +191,8 @@ namespace LCD7Editor
                     sr.Close();
                     using (MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(json)))
                     {
-                        DataContractJsonSerializer settingdes = new DataContractJsonSerializer(typeof(List<Icon_Struct_List>));
-                        iconList = (List<Icon_Struct_List>)settingdes.ReadObject(stream);
+                        DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(List<Icon_Struct_List>));
+                        iconList = (List<Icon_Struct_List>)serializer.ReadObject(stream);
                     }
                 }
             }
