@@ -175,7 +175,7 @@ namespace LCD7Editor
             if (f.ShowDialog() == DialogResult.OK)
             {
                 device.iconPath = f.iconPathValue;
-                device.iconStream = Form1.Bitmap2Byte(f.iconName);
+                device.iconStream = Form1.Bitmap2Byte(f.iconImage);
                 refressIcon();
             }
         }

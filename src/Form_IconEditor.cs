@@ -38,7 +38,7 @@ namespace LCD7Editor
 
         private UInt16 limitType = 0;
 
-        public Bitmap iconName;
+        public Bitmap iconImage;
         public Icon_Struct iconPathValue;
         private List<Icon_Struct_List> iconList;
         private Icon_Struct_List currentIconList = new Icon_Struct_List();
@@ -600,7 +600,7 @@ namespace LCD7Editor
                 var pathValue = Path.Combine(Application.StartupPath, IconDirectoryPath, iconPathValue.NameList, iconPathValue.NameIcon);
                 if (File.Exists(pathValue))
                 {
-                    iconName = GetBitmap(pathValue);
+                    iconImage = GetBitmap(pathValue);
                     DialogResult = System.Windows.Forms.DialogResult.OK;
                 }
                 else

@@ -136,7 +136,7 @@ namespace LCD7Editor
             if (f.ShowDialog() == DialogResult.OK)
             {
                 scene.iconPath = f.iconPathValue;
-                scene.iconStream = Form1.Bitmap2Byte(f.iconName);
+                scene.iconStream = Form1.Bitmap2Byte(f.iconImage);
                 refressIcon();
             }
         }
