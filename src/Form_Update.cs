@@ -320,8 +320,7 @@ namespace LCD7Editor {
         private void btn_Gateway_Click(object sender, EventArgs e) {
             // The gateway list opens with nothing preselected, regardless of the gateways the
             // checked items already have.
-            int[] selectedGaytewayList = new int[0];
-            Form_GatewayList form = new Form_GatewayList(selectedGaytewayList);
+            Form_GatewayList form = new Form_GatewayList(new int[0]);
             if (form.ShowDialog() == DialogResult.OK) {
                 if (type == deviceType) {
                     for (int i = 0; i < fLPanel_Items.Controls.Count; i++) {
