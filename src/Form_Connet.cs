@@ -569,10 +569,10 @@ namespace LCD7Editor
                 while (true)
                 {
                     Application.DoEvents();     //防止窗体卡死
-                    Socket socketSend222 = socketListen.Accept();   //返回IP和端口
+                    Socket socketAccepted = socketListen.Accept();   //返回IP和端口
                     Thread thread_listen = new Thread(SearchLCD7);
                     thread_listen.IsBackground = true;
-                    thread_listen.Start(socketSend222);
+                    thread_listen.Start(socketAccepted);
                 }
             }
             catch (Exception e)
@@ -1226,7 +1226,7 @@ namespace LCD7Editor
                 btn_WriteTypeCancle.Enabled = false;
                 tableLayoutPanel1.Enabled = false;
                 btn_ReadProject.Enabled = false;
-                int i1 = 0;//记录选择的数量
+                int checkedCount = 0;//记录选择的数量
                 LCD7_Socket_Mes[] LCD7_Sock_array = LCD7_Socket.Values.ToArray();
                 //记录被选择的数
                 for (int i = 0; i < tableLayoutPanel1.Controls.Count; i++)
@@ -1235,12 +1235,12 @@ namespace LCD7Editor
                     {
                         if (((CheckBox)(tableLayoutPanel1.Controls[i])).Checked)
                         {
-                            i1++;
+                            checkedCount++;
                         }
                     }
                 }
                 //只能从一个设备读取
-                if (i1 != 1)
+                if (checkedCount != 1)
                 {
                     btn_Search.Enabled = true;
                     btn_AddConnect.Enabled = true;
@@ -1479,25 +1479,25 @@ namespace LCD7Editor
         /// </summary>
         private void isOver()
         {
-            int num = 0;
+            int overCount = 0;
 
-            while (!stopSearch && num < LCD7_Socket.Count)
+            while (!stopSearch && overCount < LCD7_Socket.Count)
             {
                 //允许当前窗体处理挂起的工作，如画图和消息处理
                 Application.DoEvents();
-                num = 0;
+                overCount = 0;
                 LCD7_Socket_Mes[] arr = LCD7_Socket.Values.ToArray();
                 for (int i = 0; i < arr.Length; i++)
                 {
                     if (arr[i].isOver)
                     {
-                        num++;
+                        overCount++;
                     }
                 }
             }
             while (true)
             {
-                if (num == LCD7_Socket.Count)
+                if (overCount == LCD7_Socket.Count)
                 {
                     stopSearch = true;
                     m_SyncContext.Send(OverUI, new object());
@@ -1521,12 +1521,12 @@ namespace LCD7Editor
                     }
                 }
                 arr = LCD7_Socket.Values.ToArray();
-                num = 0;
+                overCount = 0;
                 for (int i = 0; i < arr.Length; i++)
                 {
                     if (arr[i].isOver)
                     {
-                        num++;
+                        overCount++;
                     }
                 }
             }
