@@ -96,13 +96,13 @@ namespace LCD7Editor
         /// </summary>
         private bool StartServer(out string resultMes)
         {
-            bool white = true;
+            bool success = true;
             resultMes = string.Empty;
             if (!File.Exists(AdbExePath))
             {
                 resultMes = "找不到adb.exe,请确认,error1！";
-                white = false;
-                return white;
+                success = false;
+                return success;
             }
             else
             {
@@ -110,13 +110,13 @@ namespace LCD7Editor
                 if (!adb_process.Success)
                 {
                     resultMes = "ADB服务启动失败,error2！";
-                    white = false;
+                    success = false;
                     adb_process.process.Close();
-                    return white;
+                    return success;
                 }
                 else
                 {
-                    return white;
+                    return success;
                 }
 
             }
@@ -165,7 +165,7 @@ namespace LCD7Editor
         private void Received()
         {
             byte[] c_buffer;
-            List<byte> test = new List<byte>();
+            List<byte> replyBytes = new List<byte>();
             try
             {
                 while (true)
@@ -185,15 +185,15 @@ namespace LCD7Editor
                     {
                         // Start a new list for each reply so bytes from an earlier reply are not
                         // carried into this one.
-                        test = new List<byte>();
-                        test.AddRange(c_buffer.ToList<byte>().GetRange(0, len));
+                        replyBytes = new List<byte>();
+                        replyBytes.AddRange(c_buffer.ToList<byte>().GetRange(0, len));
                         while (true)
                         {
                             System.Windows.Forms.Application.DoEvents();
                             try
                             {
                                 len = socketSend.Receive(c_buffer);
-                                test.AddRange(c_buffer.ToList<byte>().GetRange(0, len));
+                                replyBytes.AddRange(c_buffer.ToList<byte>().GetRange(0, len));
                             }
                             catch
                             {
@@ -207,7 +207,7 @@ namespace LCD7Editor
                         }
                         // The raw bytes are kept as well as the text, because ReadFileForClient
                         // compares their count with the length the app announced.
-                        buffer = test.ToArray();
+                        buffer = replyBytes.ToArray();
                         received = Encoding.UTF8.GetString(buffer, 0, buffer.Length);
                     }
 
@@ -270,7 +270,7 @@ namespace LCD7Editor
         /// </summary>
         public bool FindDevices(out string resultMes)
         {
-            bool white = true;
+            bool success = true;
             resultMes = string.Empty;
             string[] devices = new string[0];
             try
@@ -278,8 +278,8 @@ namespace LCD7Editor
                 int i = 0;
                 for (; i < 2; i++)
                 {
-                    white = StartServer(out resultMes);
-                    if (!white)
+                    success = StartServer(out resultMes);
+                    if (!success)
                     {
                         if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese)
                             resultMes = "ADB启动失败,error1！";
@@ -294,7 +294,7 @@ namespace LCD7Editor
                         if (!(devices.Length > 0))
                         {
                             this.KillServer();
-                            white = false;
+                            success = false;
                             if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese)
                                 resultMes = "没有连接设备,error2！";
                             else
@@ -306,9 +306,9 @@ namespace LCD7Editor
                         }
                     }
                 }
-                if (!white)
+                if (!success)
                 {
-                    return white;
+                    return success;
                 }
 
                 for (i = 0; i < devices.Length; i++)
@@ -344,7 +344,7 @@ namespace LCD7Editor
                     sw.Stop();
                     if (received == "KeeyBusPAD2")
                     {
-                        white = true;
+                        success = true;
                             if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese)
                                 resultMes = "连接成功!";
                             else
@@ -358,7 +358,7 @@ namespace LCD7Editor
                         // gets a new connection.
                         c_thread.Abort();
                         socketSend.Close();
-                        white = false;
+                        success = false;
                         if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese)
                             resultMes = "连接失败,APP没有响应,error3！";
                         else
@@ -366,17 +366,17 @@ namespace LCD7Editor
                         received = string.Empty;
                     }
                 }
-                return white;
+                return success;
             }
             catch (Exception ex)
             {
                 // No receive thread exists yet when the first connect fails.
                 if (c_thread != null) c_thread.Abort();
                 socketSend.Close();
-                white = false;
+                success = false;
                 resultMes = "连接失败,error4！";
                 Form_MessageBox.Show(ex.ToString());
-                return white;
+                return success;
             }
         }
 
@@ -503,7 +503,7 @@ namespace LCD7Editor
             try
             {
                 //数据发送，用tcp通信协议
-                bool white = false;
+                bool success = false;
                 System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
                 FileInfo t = new FileInfo(sendFilePath);
                 using FileStream s = t.OpenRead();
@@ -536,9 +536,9 @@ namespace LCD7Editor
                 {
                     c_thread.Abort();
                     socketSend.Close();
-                    white = false;
+                    success = false;
                     received = string.Empty;
-                    return white;
+                    return success;
                 }
                 // An int length is sent as 4 bytes in the machine's byte order, which is
                 // little-endian on Windows.
@@ -560,9 +560,9 @@ namespace LCD7Editor
                 {
                     c_thread.Abort();
                     socketSend.Close();
-                    white = false;
+                    success = false;
                     received = string.Empty;
-                    return white;
+                    return success;
                 }
                 socketSend.Send(buffer);
 
@@ -573,17 +573,17 @@ namespace LCD7Editor
                 sw.Stop();
                 if (received == "read file ok")
                 {
-                    white = true;
+                    success = true;
                     received = string.Empty;
-                    return white;
+                    return success;
                 }
                 else
                 {
                     c_thread.Abort();
                     socketSend.Close();
-                    white = false;
+                    success = false;
                     received = string.Empty;
-                    return white;
+                    return success;
                 }
 
             }
@@ -607,7 +607,7 @@ namespace LCD7Editor
             try
             {
                 Stopwatch stopwatch = new Stopwatch();
-                bool white = false;
+                bool success = false;
 
                 //数据发送，用tcp通信协议
                 string sendType = "read project file";
@@ -631,9 +631,9 @@ namespace LCD7Editor
                 {
                     c_thread.Abort();
                     socketSend.Close();
-                    white = false;
+                    success = false;
                     received = string.Empty;
-                    return white;
+                    return success;
                 }
 
                 // GetFileName leaves this text unchanged because it has no path separator.
@@ -652,18 +652,18 @@ namespace LCD7Editor
                 if (lenght == buffer.Length)
                 {
                     File.WriteAllBytes(readFilePath, buffer);
-                    white = true;
+                    success = true;
                     received = string.Empty;
                     // Cleared so the next read cannot compare against these bytes.
                     buffer = new byte[0];
-                    return white;
+                    return success;
                 }
                 else
                 {
-                    white = false;
+                    success = false;
                     received = string.Empty;
                     buffer = new byte[0];
-                    return white;
+                    return success;
                 }
             }
             catch (Exception ex)
@@ -685,7 +685,7 @@ namespace LCD7Editor
             try
             {
                 //数据发送，用tcp通信协议
-                bool white = false;
+                bool success = false;
                 Stopwatch sw = new Stopwatch();
                 FileInfo t = new FileInfo(sendFilePath);
                 using FileStream s = t.OpenRead();
@@ -716,9 +716,9 @@ namespace LCD7Editor
                 {
                     c_thread.Abort();
                     socketSend.Close();
-                    white = false;
+                    success = false;
                     received = string.Empty;
-                    return white;
+                    return success;
                 }
                 socketSend.Send(BitConverter.GetBytes(buffer.Length));    //传文件的长度过去 
 
@@ -735,9 +735,9 @@ namespace LCD7Editor
                 {
                     c_thread.Abort();
                     socketSend.Close();
-                    white = false;
+                    success = false;
                     received = string.Empty;
-                    return white;
+                    return success;
                 }
                 sendType = "backup ready";
                 if (SendByte("file backup"))
@@ -756,9 +756,9 @@ namespace LCD7Editor
                 {
                     c_thread.Abort();
                     socketSend.Close();
-                    white = false;
+                    success = false;
                     received = string.Empty;
-                    return white;
+                    return success;
                 }
                 socketSend.Send(buffer);
 
@@ -769,17 +769,17 @@ namespace LCD7Editor
                 sw.Stop();
                 if (received == "backup success")
                 {
-                    white = true;
+                    success = true;
                     received = string.Empty;
-                    return white;
+                    return success;
                 }
                 else
                 {
                     c_thread.Abort();
                     socketSend.Close();
-                    white = false;
+                    success = false;
                     received = string.Empty;
-                    return white;
+                    return success;
                 }
 
             }
