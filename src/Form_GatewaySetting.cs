@@ -371,9 +371,9 @@ namespace LCD7Editor
             string gateway = "";  //定义网关
             try
             {
-               System.Management.ManagementClass class1ass =
+               System.Management.ManagementClass adapterClass =
                       new System.Management.ManagementClass("Win32_NetworkAdapterConfiguration");
-               System.Management.ManagementObjectCollection coll = class1ass.GetInstances();
+               System.Management.ManagementObjectCollection coll = adapterClass.GetInstances();
 
                //遍历结合，获取指定信息
 
@@ -424,10 +424,10 @@ namespace LCD7Editor
                   f.IsBackground = true;
                   f.Start(IPs[i]);
                }
-               bool isAllDone = true;
+               bool anyPending = true;
                // Polls every 500 ms until no entry is still -2. DoEvents keeps the form painting
                // meanwhile, because this loop runs on the UI thread.
-               while (isAllDone)
+               while (anyPending)
                {
                   Application.DoEvents();
                   Thread.Sleep(500);
@@ -437,12 +437,12 @@ namespace LCD7Editor
                      {
                         if (item == -2)
                         {
-                           isAllDone = true;
+                           anyPending = true;
                            break;
                         }
                         else
                         {
-                           isAllDone = false;
+                           anyPending = false;
                         }
                      }
                   }
@@ -459,7 +459,7 @@ namespace LCD7Editor
             // Cleared so that no scan state is left for the next search.
             IPList = new Dictionary<string, int>();
             var indexSyss = Class_Gateway.gateway.Keys.ToArray();
-            int countUpdate = 0, countSame = 0, countError = 0;
+            int countExisting = 0, countAdded = 0, countError = 0;
             // Matches against gateways already registered. RemoveAt followed by i-- keeps the
             // index on the next unchecked entry.
             for (int i = 0; i < IPandPort.Count; i++)
@@ -470,7 +470,7 @@ namespace LCD7Editor
                   {
                      if (Class_Gateway.gateway[indexSyss[j]].address == IPandPort[i])
                      {
-                        countUpdate++;
+                        countExisting++;
                         IPandPort.RemoveAt(i);
                         i--;
                         break;
@@ -484,9 +484,9 @@ namespace LCD7Editor
                Class_Gateway.Gateway_Struct templ;
                if (Class_Gateway.AddGateway(new Class_Gateway.Gateway_Struct { ID = -1, index = -1, name = IPandPort[i], type = Class_Gateway.GATEWAY_TYPE2.TCPIP, remarks = string.Empty, address = IPandPort[i] }, out templ, out msg))
                {
-                  // countSame counts successful additions, which the message shows as new
-                  // gateways. countUpdate counts addresses that were already present.
-                  countSame++;
+                  // countAdded counts successful additions, which the message shows as new
+                  // gateways. countExisting counts addresses that were already present.
+                  countAdded++;
                }
                else
                {
@@ -495,8 +495,8 @@ namespace LCD7Editor
                }
             }
 
-            if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese) Form_MessageBox.Show("新增网关：" + countSame + "个；" + Environment.NewLine + "与已存在网关重地址：" + countUpdate + "个；" + Environment.NewLine + "添加失败的网关：" + countError + "个；", "搜索完成", Form_MessageBox.CYButtons.OK);
-            else Form_MessageBox.Show("Adding a new gateway"+countSame+" pcs," + Environment.NewLine + "with the existing gateway re-address," + countUpdate+" pcs," + Environment.NewLine+ "adding failed gateway," + countError+" one", "search completed", Form_MessageBox.CYButtons.OK);
+            if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese) Form_MessageBox.Show("新增网关：" + countAdded + "个；" + Environment.NewLine + "与已存在网关重地址：" + countExisting + "个；" + Environment.NewLine + "添加失败的网关：" + countError + "个；", "搜索完成", Form_MessageBox.CYButtons.OK);
+            else Form_MessageBox.Show("Adding a new gateway"+countAdded+" pcs," + Environment.NewLine + "with the existing gateway re-address," + countExisting+" pcs," + Environment.NewLine+ "adding failed gateway," + countError+" one", "search completed", Form_MessageBox.CYButtons.OK);
          }
          this.Cursor = Cursors.Default;
          if (GlobalSetting.language == GlobalSetting.LANGUAGE.Chinese) btn_SearchGateway_DALIWIFI.Text = "搜索DALI WIFI";
