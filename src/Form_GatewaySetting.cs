@@ -411,7 +411,7 @@ namespace LCD7Editor
                var IPs = new List<object[]>();
                // One thread is started per address. For example, the default range 1-254 starts
                // 254 threads. The list is built from ip_max down to ip_min.
-               for (int lastSpacer = (int)ip_max; lastSpacer >= (int)ip_min; lastSpacer--)
+               for (int lastSpacer = ip_max; lastSpacer >= ip_min; lastSpacer--)
                {
                   IPs.Add(new Object[] {string.Concat(ipSpacer, '.', lastSpacer),port_list });
                   // Every address is marked pending before any thread starts. If a worker finished
@@ -532,7 +532,7 @@ namespace LCD7Editor
          {
             for (int i = 0; i < portList.Length; i++)
             {
-               IPEndPoint ipEndPoint = new IPEndPoint(IPAddress.Parse(ip), Convert.ToInt32(portList[i]));
+               IPEndPoint ipEndPoint = new IPEndPoint(IPAddress.Parse(ip), portList[i]);
                TcpClient testClient = new TcpClient();
                testClient.Close();
                testClient = TimeOutSocket.TryConnect(ipEndPoint, timeOut);
