@@ -244,15 +244,15 @@ namespace LCD7Editor
                 return false;
             }
 
-            string[] strArray = text.Split(':');
-            if (strArray.Length != 2)
+            string[] addressAndPort = text.Split(':');
+            if (addressAndPort.Length != 2)
             {
                 return false;
             }
 
-            string textPort = strArray[1];
-            string[] strArray2 = strArray[0].Split('.');
-            if (strArray2.Length != 4)
+            string textPort = addressAndPort[1];
+            string[] octets = addressAndPort[0].Split('.');
+            if (octets.Length != 4)
             {
                 return false;
             }
@@ -263,9 +263,9 @@ namespace LCD7Editor
                 return false;
             }
 
-            for (int i = 0; i < strArray2.Length; i++)
+            for (int i = 0; i < octets.Length; i++)
             {
-                if (!Byte.TryParse(strArray2[i], out IP[i]))
+                if (!Byte.TryParse(octets[i], out IP[i]))
                 {
                     return false;
                 }
@@ -294,19 +294,19 @@ namespace LCD7Editor
 
             // Six colon-separated hex fields are required. For example, "00:1A:2B:3C:4D:5E" gives
             // {0x00,0x1A,0x2B,0x3C,0x4D,0x5E}. Dashes as separators are rejected.
-            string[] strArray = text.Split(':');
-            if (strArray.Length != 6)
+            string[] fields = text.Split(':');
+            if (fields.Length != 6)
             {
                 return false;
             }
 
-            for (int i = 0; i < strArray.Length; i++)
+            for (int i = 0; i < fields.Length; i++)
             {
                 try
                 {
                     // Any conversion failure ends with false, including an empty field or a value
                     // above FF. MAC may then be partly filled.
-                    MAC[i] = Convert.ToByte(strArray[i], 16);
+                    MAC[i] = Convert.ToByte(fields[i], 16);
                 }
                 catch
                 {
