@@ -11,7 +11,7 @@ namespace LCD7Editor
     public partial class Form_IconEditor : Form
     {
         public const string IconDirectoryPath = "Icon_Templates";
-        private string IconJSONPath = System.IO.Path.Combine("Icon_Templates", "IconJSON.json");
+        private string IconJSONPath = System.IO.Path.Combine(IconDirectoryPath, "IconJSON.json");
 
         /// <summary>
         /// Bit flags read from the low byte of a type value.
@@ -38,7 +38,7 @@ namespace LCD7Editor
 
         private UInt16 limitType = 0;
 
-        public Bitmap iconName;
+        public Bitmap iconImage;
         public Icon_Struct iconPathValue;
         private List<Icon_Struct_List> iconList;
         private Icon_Struct_List currentIconList = new Icon_Struct_List();
@@ -149,7 +149,7 @@ namespace LCD7Editor
 
         private void initalUI()
         {
-            bool bl = false;
+            bool anyMissing = false;
             cBox_iconListName.Items.Clear();
             for (int i = 0; i < iconList.Count; i++)
             {
@@ -161,10 +161,10 @@ namespace LCD7Editor
                 }
                 else
                 {
-                    bl = true;
+                    anyMissing = true;
                 }
             }
-            if(bl)
+            if(anyMissing)
             {
                 if(GlobalSetting.language==GlobalSetting.LANGUAGE.Chinese)Form_MessageBox.Show("部分图标类已丢失。");
                 else Form_MessageBox.Show("Some icon classes have been lost.");
@@ -191,8 +191,8 @@ namespace LCD7Editor
                     sr.Close();
                     using (MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(json)))
                     {
-                        DataContractJsonSerializer settingdes = new DataContractJsonSerializer(typeof(List<Icon_Struct_List>));
-                        iconList = (List<Icon_Struct_List>)settingdes.ReadObject(stream);
+                        DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(List<Icon_Struct_List>));
+                        iconList = (List<Icon_Struct_List>)serializer.ReadObject(stream);
                     }
                 }
             }
@@ -266,7 +266,7 @@ namespace LCD7Editor
         }
         private void cBox_iconListName_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool bl = false;
+            bool anyMissing = false;
             lView_icons.Items.Clear();
             imageList_icons.Images.Clear();
             itemList.Clear();
@@ -306,11 +306,11 @@ namespace LCD7Editor
                             }
                             else
                             {
-                                bl = true;
+                                anyMissing = true;
                             }
 
                         }
-                        if (bl)
+                        if (anyMissing)
                         {
                             if(GlobalSetting.language==GlobalSetting.LANGUAGE.Chinese)Form_MessageBox.Show("部分图标已丢失。");
                             else Form_MessageBox.Show("Some icons have been lost.");
@@ -326,10 +326,10 @@ namespace LCD7Editor
 
         private ICON_TYPE_LABEL iconTypeValue(UInt16 group_type_label)
         {
-            byte temp = (byte)group_type_label;
-            if ((temp & 0x01) == (0x01)) return ICON_TYPE_LABEL.Scene;
-            else if ((temp & 0x02) == (0x02)) return ICON_TYPE_LABEL.Device;
-            else if ((temp & 0x04) == (0x04)) return ICON_TYPE_LABEL.Area;
+            byte lowByte = (byte)group_type_label;
+            if ((lowByte & 0x01) == (0x01)) return ICON_TYPE_LABEL.Scene;
+            else if ((lowByte & 0x02) == (0x02)) return ICON_TYPE_LABEL.Device;
+            else if ((lowByte & 0x04) == (0x04)) return ICON_TYPE_LABEL.Area;
             else return ICON_TYPE_LABEL.None;
         }
 
@@ -600,7 +600,7 @@ namespace LCD7Editor
                 var pathValue = Path.Combine(Application.StartupPath, IconDirectoryPath, iconPathValue.NameList, iconPathValue.NameIcon);
                 if (File.Exists(pathValue))
                 {
-                    iconName = GetBitmap(pathValue);
+                    iconImage = GetBitmap(pathValue);
                     DialogResult = System.Windows.Forms.DialogResult.OK;
                 }
                 else
@@ -624,9 +624,9 @@ namespace LCD7Editor
         private void trackBar_backcolor_ValueChanged(object sender, EventArgs e)
         {
             // Maps the track bar position to a grey level from white (value 0) to black (value
-            // Maximum). Example: with Maximum 20, a value of 10 gives 0.5, so an RGB of 128 each.
-            double temp = (double)trackBar_backcolor.Value * 1.0 / trackBar_backcolor.Maximum;
-            this.lView_icons.BackColor = Color.FromArgb(255, (int)(255 - 255 * temp), (int)(255 - 255 * temp), (int)(255 - 255 * temp));
+            // Maximum). Example: with Maximum 20, a value of 10 gives 0.5, so an RGB of 127 each.
+            double darkness = trackBar_backcolor.Value * 1.0 / trackBar_backcolor.Maximum;
+            this.lView_icons.BackColor = Color.FromArgb(255, (int)(255 - 255 * darkness), (int)(255 - 255 * darkness), (int)(255 - 255 * darkness));
         }
         public struct Icon_Struct
         {
