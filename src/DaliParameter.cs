@@ -583,7 +583,7 @@ namespace LCD7Editor
                 // "Button[" is a string, so both integers are appended as text. Single-digit
                 // addresses get a leading zero: 7 gives "Button[07]". Addresses of 100 and up give
                 // three digits: 112 gives 11 and 2, which is "Button[112]".
-                NAME = "Button[" + (int)p1 / 10 + ((int)p1 % 10) + "]";
+                NAME = "Button[" + p1 / 10 + (p1 % 10) + "]";
                 VOICE = false;
                 ENABLE = false;
                 TARGET1 = 0;
@@ -705,7 +705,7 @@ namespace LCD7Editor
                 // "Sensor[64]". String concatenation runs left to right, so the tens value and the
                 // units digit are appended one after the other. Address 128 gives 12 and 8, which
                 // is "Sensor[128]".
-                NAME = "Sensor[" + (int)ADDRESS / 10 + ((int)ADDRESS % 10) + "]";
+                NAME = "Sensor[" + ADDRESS / 10 + (ADDRESS % 10) + "]";
                 TYPE = 0x00;
                 // LOOP is the only flag here that starts true.
                 LOOP = true;
