@@ -533,9 +533,7 @@ namespace LCD7Editor
             for (int i = 0; i < portList.Length; i++)
             {
                IPEndPoint ipEndPoint = new IPEndPoint(IPAddress.Parse(ip), portList[i]);
-               TcpClient testClient = new TcpClient();
-               testClient.Close();
-               testClient = TimeOutSocket.TryConnect(ipEndPoint, timeOut);
+               TcpClient testClient = TimeOutSocket.TryConnect(ipEndPoint, timeOut);
                if (testClient.Connected)
                {
                   testClient.SendTimeout = 1000;

@@ -663,8 +663,7 @@ namespace LCD7Editor
                     string[] words = line.Split(' ');
                     if (words[0].Equals("Gear"))
                     {
-                        string jsonText = "";
-                        jsonText = words[1];
+                        string jsonText = words[1];
 
                         if (words.Length > 2)
                         {
@@ -684,8 +683,7 @@ namespace LCD7Editor
                     }
                     else if (words[0].Equals("Project"))
                     {
-                        string jsonText = "";
-                        jsonText = words[1];
+                        string jsonText = words[1];
 
                         if (words.Length > 2)
                         {

@@ -225,8 +225,7 @@ namespace LCD7Editor
         {
             try
             {
-                byte[] buffer = new byte[1024 * 1024 * 3];
-                buffer = Encoding.UTF8.GetBytes(msg);//编码
+                byte[] buffer = Encoding.UTF8.GetBytes(msg);//编码
                 socketSend.Send(buffer);
                 return true;
             }
@@ -245,8 +244,7 @@ namespace LCD7Editor
         {
             try
             {
-                byte[] buffer = new byte[1024 * 1024 * 3];
-                buffer = Encoding.UTF8.GetBytes(msg);//编码
+                byte[] buffer = Encoding.UTF8.GetBytes(msg);//编码
                 socketSend.Send(buffer);
                 if(!noend)
                 {
